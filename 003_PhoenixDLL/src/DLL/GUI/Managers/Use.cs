@@ -1,0 +1,12 @@
+namespace PhoenixDLL.GUI.Managers
+{
+	/// <summary>
+	/// Description résumée de Use.
+	/// </summary>
+	public enum Use
+	{
+    Add,
+    Update,
+    Delete
+	}
+}
