@@ -64,7 +64,7 @@ namespace Utils.Misc
 			get
 			{
 				string returnValue = CommandLine;
-				returnValue = returnValue.Remove(returnValue.LastIndexOf("\\"));
+				returnValue = returnValue.Remove(returnValue.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 				returnValue = returnValue.Trim("\"".ToCharArray());
 				return returnValue;
 			}

@@ -137,20 +137,20 @@ namespace Utils.Log
 			#region Fichier de logs test
 			try
 			{
-				if(!Directory.Exists(CommandPath + "\\Log"))
+				if(!Directory.Exists(LogPath))
 				{
-					string dirPath = CommandPath + "\\Log";
+					string dirPath = LogPath;
 					Console.WriteLine(dirPath);
 					Directory.CreateDirectory(dirPath);
 				}
 
-				if(Directory.GetFiles(CommandPath + "\\Log\\").Length != 0)
+				if(Directory.GetFiles(LogPath).Length != 0)
 				{
-					string[] files = Directory.GetFiles(CommandPath + "\\Log\\");
+					string[] files = Directory.GetFiles(LogPath);
 					FileInfo file = new FileInfo(files[files.Length - 1]);
 					if(file.Length > 250000)
 					{
-						string path = CommandPath + "\\Log\\Log_" + files.Length + ".wlg";
+						string path = Path.Combine(LogPath, "Log_" + files.Length + ".wlg");
 						FileInfo log = new FileInfo(path);
 						log.Create().Close();
 						StreamWriter stw = log.AppendText();
@@ -163,7 +163,7 @@ namespace Utils.Log
 			}
 				else
 				{
-					string path = CommandPath + "\\Log\\Log.wlg";
+					string path = Path.Combine(LogPath, "Log.wlg");
 					FileInfo file = new FileInfo(path);
 					file.Create().Close();
 					StreamWriter oLog = file.AppendText();
@@ -195,10 +195,15 @@ namespace Utils.Log
 			get
 			{
 				string returnValue = CommandLine;
-				returnValue = returnValue.Remove(returnValue.LastIndexOf("\\"));
+				returnValue = returnValue.Remove(returnValue.LastIndexOf(Path.DirectorySeparatorChar));
 				returnValue = returnValue.Trim("\"".ToCharArray());
 				return returnValue;
 			}
+		}
+
+		private string LogPath
+		{
+			get { return Path.Combine(CommandPath, "Log"); }
 		}
 
 		protected string CellSeparator

@@ -12,7 +12,7 @@ namespace Utils.Misc
 	[Serializable()]
 	public class Serializer
     {
-		protected string vPath = ApplicationPath.CommandPath + "\\" + DateTime.Now.Ticks + ".srz";
+		protected string vPath = Path.Combine(ApplicationPath.CommandPath, DateTime.Now.Ticks + ".srz");
 
 		public Serializer(){}
 
