@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using System.IO;
+using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
 using Utils.Log;
 
@@ -32,9 +33,11 @@ namespace Utils.Misc
             try
             {
                 BinaryFormatter serializer = new BinaryFormatter();
-                FileStream stream = new FileStream(_FilePath, FileMode.Create, FileAccess.Write);
+                serializer.SurrogateSelector = new EmptySurrogate();
+                // Le fichier n'est écrit qu'une fois l'objet entièrement sérialisé
+                MemoryStream stream = new MemoryStream();
                 serializer.Serialize(stream, _ToSerialize);
-                stream.Close();
+                File.WriteAllBytes(_FilePath, stream.ToArray());
             }
             catch (SerializationException serializeError)
             {
@@ -76,6 +79,7 @@ namespace Utils.Misc
             try
             {
                 BinaryFormatter serializer = new BinaryFormatter();
+                serializer.SurrogateSelector = new EmptySurrogate();
                 FileStream stream = new FileStream(_FilePath, FileMode.Open, FileAccess.Read);
                 object deserializedObject = serializer.Deserialize(stream);
                 stream.Close();
@@ -108,6 +112,35 @@ namespace Utils.Misc
             catch (ArgumentNullException)
             {
                 throw;
+            }
+        }
+
+        /// <summary>
+        /// Remplace un objet d'un type non sérialisable (sous Mono, les collections internes de PrinterSettings) :
+        /// rien n'est écrit, et la relecture redonne une collection vide.
+        /// </summary>
+        private class EmptySurrogate : ISerializationSurrogate, ISurrogateSelector
+        {
+            private ISurrogateSelector vNext;
+
+            public void ChainSelector(ISurrogateSelector _Selector) { vNext = _Selector; }
+
+            public ISurrogateSelector GetNextSelector() { return vNext; }
+
+            public ISerializationSurrogate GetSurrogate(Type _Type, StreamingContext _Context, out ISurrogateSelector _Selector)
+            {
+                _Selector = this;
+                return _Type.IsSerializable || _Type.IsInterface ? null : this;
+            }
+
+            public void GetObjectData(object _Object, SerializationInfo _Info, StreamingContext _Context) { }
+
+            public object SetObjectData(object _Object, SerializationInfo _Info, StreamingContext _Context, ISurrogateSelector _Selector)
+            {
+                ConstructorInfo[] ctors = _Object.GetType().GetConstructors();
+                if (ctors.Length == 1 && ctors[0].GetParameters().Length == 1 && ctors[0].GetParameters()[0].ParameterType.IsArray)
+                    return ctors[0].Invoke(new object[] { Array.CreateInstance(ctors[0].GetParameters()[0].ParameterType.GetElementType(), 0) });
+                return null;
             }
         }
 	}

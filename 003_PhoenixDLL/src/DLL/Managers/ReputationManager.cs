@@ -59,7 +59,7 @@ namespace PhoenixDLL.Class.Managers
     public virtual void Add()
 		{
 
-			string sql = "SELECT COUNT(*) FROM Medecin WHERE UCASE(Label) LIKE '"+ Label.ToUpper().Replace("'", "''") + "'" ;
+			string sql = "SELECT COUNT(*) FROM Reputation WHERE UCASE(Label) LIKE '"+ Label.ToUpper().Replace("'", "''") + "'" ;
 			int val = (int)SqlManager.ExecuteScalar(sql);
 			if(val > 0)
 			{
@@ -127,7 +127,7 @@ namespace PhoenixDLL.Class.Managers
         DataSet ds = new DataSet();
         Utils.DataBase.OleDbSql SqlManager = new OleDbSql(Options.GetInstance().Path);
 
-        int Tmp =  SqlManager.ExecuteSql( "SELECT * FROM Patient WHERE id_Patient = " + vID + ";" , ref ds);
+        int Tmp =  SqlManager.ExecuteSql( "SELECT * FROM Reputation WHERE id_Reputation = " + vID + ";" , ref ds);
 
         if(Tmp > 0)
         {

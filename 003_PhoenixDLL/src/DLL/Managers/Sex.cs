@@ -6,6 +6,7 @@ namespace PhoenixDLL.Class.Managers
 	public enum Sex
 	{
 		Homme,
-		Femme
+		Femme,
+		Male = Homme
 	}
 }

@@ -32,7 +32,7 @@ namespace PhoenixDLL.Class
         }
         private static void ResetOptions()
         {
-            RKey.SetValue("Options", Path + @"\Options.srz");
+            RKey.SetValue("Options", System.IO.Path.Combine(Path, "Options.srz"));
         }
         #endregion
 
@@ -88,8 +88,8 @@ namespace PhoenixDLL.Class
                 if (Subkey == null) // Root Phoenix
                 {
                     Subkey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RegistryPath, RegistryKeyPermissionCheck.Default);
-                    string path = ApplicationPath.CommandPath + @"\Options.srz";
-                    Subkey.SetValue("Options", ApplicationPath.CommandPath + @"\Options.srz");
+                    string path = System.IO.Path.Combine(ApplicationPath.CommandPath, "Options.srz");
+                    Subkey.SetValue("Options", System.IO.Path.Combine(ApplicationPath.CommandPath, "Options.srz"));
                     ResetDataBase();
                     ResetPath();
                     return path;
@@ -99,8 +99,8 @@ namespace PhoenixDLL.Class
                     string path = (string)Subkey.GetValue("Options");
                     if (path == null)
                     {
-                        Subkey.SetValue("Options", ApplicationPath.CommandPath + @"\Options.srz");
-                        path = ApplicationPath.CommandPath + @"\Options.srz";
+                        Subkey.SetValue("Options", System.IO.Path.Combine(ApplicationPath.CommandPath, "Options.srz"));
+                        path = System.IO.Path.Combine(ApplicationPath.CommandPath, "Options.srz");
                     }
                     return path;
                 }

@@ -91,7 +91,7 @@ namespace PhoenixDLL.Print
                     font = new Font(font.Name, font.SizeInPoints, FontStyle.Italic);
                     point = new PointF(point.X, point.Y + font.Height);
                     string sex = "madame ";
-                    if (this.vList[0].PatientManager.Sex == PatientManager.Sexalite.Homme)
+                    if (this.vList[0].PatientManager.Sex == Sex.Homme)
                         sex = "monsieur ";
 
                     e.Graphics.DrawString("Pour " + sex + " " + this.vList[0].PatientManager.ToString(),

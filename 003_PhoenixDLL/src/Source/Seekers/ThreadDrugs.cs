@@ -11,7 +11,7 @@ using Utils;
 using Utils.Log;
 using Utils.DataBase;
 
-namespace PhoenixDLL.GUI.Seekers
+namespace PhoenixDLL.GUI.Seekers.Threads
 {
     class ThreadDrugs
     {

@@ -7,6 +7,7 @@ namespace PhoenixDLL.GUI.Managers
 	{
     Add,
     Update,
-    Delete
+    Delete,
+    Modify = Update, Modification = Update, Edit = Update
 	}
 }

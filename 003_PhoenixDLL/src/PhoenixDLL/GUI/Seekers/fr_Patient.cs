@@ -14,8 +14,6 @@ using Components;
 using PhoenixDLL.Class.Managers;
 using PhoenixDLL.GUI.Seekers.Root;
 using PhoenixDLL.GUI.Managers;
-using PhoenixDLL.GUI.Cards;
-using PhoenixDLL.GUI.GlobalControls;
 #endregion // USING DIRECTIVES
 
 namespace PhoenixDLL.GUI.Seekers

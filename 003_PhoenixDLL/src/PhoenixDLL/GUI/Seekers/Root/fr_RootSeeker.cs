@@ -8,8 +8,6 @@ using System.Linq;
 using System.Threading;
 
 using Utils.Log;
-using PhoenixDLL.GUI.GlobalControls;
-using PhoenixDLL.GUI.Cards;
 
 #endregion // USING DIRECTIVES
 

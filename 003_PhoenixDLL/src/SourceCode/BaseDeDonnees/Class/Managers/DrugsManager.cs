@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using PhoenixDLL.Class.Interface;
 using System.ComponentModel;
-using PhoenixDLL.Class.Managers.Attributes;
-using PhoenixDLL.Class.Drugs;
 
 namespace PhoenixDLL.Class.Managers
 {

@@ -58,7 +58,7 @@ namespace PhoenixDLL.Class
 		protected int vLineToWheel = 1;
 
 		// String
-		protected string vBDPath = ApplicationPath.CommandPath + @"\GestionPatient.mdb";
+		protected string vBDPath = System.IO.Path.Combine(ApplicationPath.CommandPath, "GestionPatient.mdb");
 
 		// Constantes
 		public const string VERSION = "BETA 0.9.9a";
@@ -1154,9 +1154,10 @@ namespace PhoenixDLL.Class
 		/// <summary>
 		/// Nouveau constructeur de l'instance Options
 		/// </summary>
-		protected Options() : base ( ApplicationPath.CommandPath + 
-				@"\Options.srz" )
+		protected Options() : base ( System.IO.Path.Combine(ApplicationPath.CommandPath,
+				"Options.srz") )
 		{
+			refOptions = this;
 			RegistryManager.ProcessRegistry();
 		}
 
