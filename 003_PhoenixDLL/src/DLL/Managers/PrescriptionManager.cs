@@ -1,4 +1,3 @@
-using Components.TypeEditors.Attributes;
 using PhoenixDLL.Class.Interface;
 using PhoenixDLL.Editors;
 using System;

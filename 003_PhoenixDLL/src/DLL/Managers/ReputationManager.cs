@@ -5,8 +5,6 @@ using PhoenixDLL.Class.Interface;
 using Utils.DataBase;
 using Utils.Log;
 using System.Windows.Forms;
-using Components.TypeEditors.UITypeEditors;
-using Components.TypeEditors.TypeConverters;
 using Components.TypeEditors.GUI;
 using System.ComponentModel ;
 using System.Data;

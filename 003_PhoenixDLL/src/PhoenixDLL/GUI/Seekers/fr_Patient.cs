@@ -10,7 +10,6 @@ using System.Threading;
 
 using Utils.DataBase;
 using Utils.Log;
-using Components;
 using PhoenixDLL.Class.Managers;
 using PhoenixDLL.GUI.Seekers.Root;
 using PhoenixDLL.GUI.Managers;
