@@ -1,0 +1,204 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Components.Agenda.Management.StructsEnums;
+using PhoenixDLL.Class;
+using PhoenixDLL.Class.Managers;
+using Utils.DataBase;
+using Utils.Misc;
+using Xunit;
+
+namespace Phoenix.Tests
+{
+    public class PhoenixDLLTests : IDisposable
+    {
+        private readonly string vDataBase = TestDatabase.UseFreshCopy();
+
+        public void Dispose()
+        {
+            File.Delete(vDataBase);
+        }
+
+        private int Count(string _Sql)
+        {
+            return (int)new OleDbSql(vDataBase).ExecuteScalar(_Sql);
+        }
+
+        private static PatientManager NewPatient(string _Name)
+        {
+            PatientManager patient = new PatientManager();
+            patient.FamillyName = _Name;
+            patient.Surname = "Alice";
+            patient.DateOfBirth = new DateTime(1970, 5, 12);
+            patient.Sex = Sex.Femme;
+            patient.Honoraire = 45;
+            patient.Add();
+            // L'ajout n'enregistre pas les honoraires : la fiche modifiée les enregistre
+            patient.Update();
+            return patient;
+        }
+
+        [Fact]
+        public void PatientIsAddedLoadedUpdatedAndDeleted()
+        {
+            ReputationManager reputation = new ReputationManager();
+            reputation.Label = "Bouche à oreille";
+            reputation.Add();
+            MutuelleManager mutuelle = new MutuelleManager();
+            mutuelle.Type = "MGEN";
+            mutuelle.Add();
+
+            PatientManager patient = NewPatient("Durand");
+            patient.Reputation = reputation;
+            patient.Mutuelle = mutuelle;
+            patient.City = "Lyon";
+            patient.Update();
+
+            PatientManager loaded = PatientManager.Create(patient.IDPatient);
+            Assert.Equal("DURAND", loaded.FamillyName);
+            Assert.Equal(new DateTime(1970, 5, 12), loaded.DateOfBirth);
+            Assert.Equal("Lyon", loaded.City);
+            Assert.Equal(45, loaded.Honoraire);
+            Assert.Equal("Bouche à oreille", loaded.Reputation.Label);
+            Assert.Equal("MGEN", loaded.Mutuelle.ToString());
+
+            loaded.Delete();
+            Assert.True(PatientManager.Create(patient.IDPatient).Empty);
+        }
+
+        [Fact]
+        public void DoctorReputationAndMutuelleAreAddedUpdatedAndDeleted()
+        {
+            DoctorManager doctor = new DoctorManager();
+            doctor.Nom = "Martin";
+            doctor.Prenom = "Paul";
+            doctor.IsHomeo = true;
+            doctor.Add();
+            doctor.Ville = "Nantes";
+            doctor.Update();
+            DoctorManager loadedDoctor = DoctorManager.Create(doctor.ID);
+            Assert.Equal("Nantes", loadedDoctor.Ville);
+            Assert.True(loadedDoctor.IsHomeo);
+            loadedDoctor.Delete();
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM Medecin"));
+
+            ReputationManager reputation = new ReputationManager();
+            reputation.Label = "Annuaire";
+            reputation.Add();
+            reputation.Label = "Internet";
+            reputation.Update();
+            Assert.Equal("Internet", ReputationManager.Create(reputation.ID).Label);
+            reputation.Delete();
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM Reputation"));
+
+            MutuelleManager mutuelle = new MutuelleManager();
+            mutuelle.Type = "Harmonie";
+            mutuelle.Add();
+            mutuelle.Type = "Harmonie Mutuelle";
+            mutuelle.Update();
+            Assert.Equal("Harmonie Mutuelle", MutuelleManager.Create(mutuelle.ID).Type);
+            mutuelle.Delete();
+            Assert.True(MutuelleManager.Create(mutuelle.ID).Empty);
+        }
+
+        [Fact]
+        public void DrugTypeDrugAndPrescriptionAreAddedUpdatedAndDeleted()
+        {
+            DrugsTypeManager type = new DrugsTypeManager();
+            type.Type = "Granules";
+            type.Add();
+            type.Remark = "5 CH";
+            type.Update();
+            Assert.Equal("5 CH", DrugsTypeManager.Create(type.ID).Remark);
+
+            DrugsManager drug = new DrugsManager();
+            drug.Name = "Arnica";
+            drug.DrugsType = type;
+            drug.Add();
+            drug.Remark = "Coups";
+            drug.Update();
+            Assert.Equal("Coups", DrugsManager.Create(drug.ID).Remark);
+
+            PrescriptionManager prescription = new PrescriptionManager();
+            prescription.PatientManager = NewPatient("Petit");
+            prescription.DrugsManager = drug;
+            prescription.Remark = "Trois fois par jour";
+            prescription.Date = new DateTime(2026, 11, 2);
+            prescription.Add();
+            prescription.Remark = "Deux fois par jour";
+            prescription.Update();
+            PrescriptionManager loaded = PrescriptionManager.Create(prescription.IDPrescription);
+            Assert.Equal("Deux fois par jour", loaded.Remark);
+            Assert.Equal("Arnica", loaded.DrugsManager.Name);
+
+            // Un médicament prescrit et un type utilisé ne se suppriment pas
+            Assert.Throws<System.Data.OleDb.OleDbException>(() => drug.Delete());
+            Assert.Throws<System.Data.OleDb.OleDbException>(() => type.Delete());
+            loaded.Delete();
+            drug.Delete();
+            type.Delete();
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM Type_Medicament"));
+        }
+
+        [Fact]
+        public void MeetingSetAddsModifiesAndRemovesWithThePatientsDebt()
+        {
+            PatientManager patient = NewPatient("Leroy");
+            MeetingSet set = new MeetingSet();
+            set.Path = vDataBase;
+
+            MeetingRow row = new MeetingRow();
+            row.IDPatient = patient.IDPatient;
+            row.StartDate = new DateTime(2026, 12, 14, 10, 0, 0);
+            row.EndDate = new DateTime(2026, 12, 14, 11, 0, 0);
+            row.Title = "Bilan";
+            row.Message = "";
+            row.Honoraire = patient.Honoraire;
+            set.Add(row);
+            Assert.Equal(45f, PatientManager.Create(patient.IDPatient).Debt);
+
+            set.Fill();
+            Assert.Equal(1, set.Count);
+            row = set[0];
+            row.Title = "Suivi";
+            set.Modify(row);
+            MeetingSet reloaded = new MeetingSet();
+            reloaded.Fill(patient.IDPatient);
+            Assert.Equal("Suivi", reloaded[0].Title);
+
+            set.Remove(row);
+            Assert.Equal(0, set.Count);
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM RendezVous"));
+            Assert.Equal(0f, PatientManager.Create(patient.IDPatient).Debt);
+        }
+
+        private static void ForgetOptions()
+        {
+            typeof(Options).GetField("refOptions", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
+
+        [Fact]
+        public void OptionsAreSavedAndReadBack()
+        {
+            Options.Instance.PrintPrescriptionHeader = "Cabinet du Dr Phoenix";
+            Options.Instance.PrinterSettingsPrescritions.Copies = 2;
+            Options.Instance.Dispose();
+
+            ForgetOptions();
+            Assert.Equal("Cabinet du Dr Phoenix", Options.Instance.PrintPrescriptionHeader);
+            Assert.Equal(2, Options.Instance.PrinterSettingsPrescritions.Copies);
+            Assert.Equal(vDataBase, Options.Instance.Path);
+        }
+
+        [Fact]
+        public void AnUnreadableOptionsFileGivesDefaultOptions()
+        {
+            File.WriteAllText(RegistryManager.Option, "");
+            ForgetOptions();
+
+            Assert.Equal(Path.Combine(ApplicationPath.CommandPath, "GestionPatient.mdb"), Options.Instance.Path);
+            Assert.Equal("", Options.Instance.PrintPrescriptionHeader);
+            File.Delete(RegistryManager.Option);
+        }
+    }
+}
