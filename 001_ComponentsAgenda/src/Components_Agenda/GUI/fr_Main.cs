@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Utils.General;
 using Utils.Log;
 using Components.Agenda.GUI;
 using Components.Agenda.GUI.EventArgsObj;

@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using Utils.Log;
 using Utils.DataBase;
-using Utils.Property;
 using PhoenixDLL.Class.Managers;
 
 //Name: fr_Main

@@ -1,0 +1,9 @@
+namespace PhoenixMoney.GUI
+{
+	/// <summary>
+	/// A propos de Phoenix (PhoenixDLL.GUI.fr_About)
+	/// </summary>
+	public class fr_About : PhoenixDLL.GUI.fr_About
+	{
+	}
+}
