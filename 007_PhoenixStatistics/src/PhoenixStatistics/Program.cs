@@ -13,7 +13,9 @@ namespace PhoenixStatistics
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new GUI.fr_Main());
+            GUI.fr_Main frm = new GUI.fr_Main();
+            frm.CalculateStatistice();
+            Application.Run(frm);
         }
     }
 }

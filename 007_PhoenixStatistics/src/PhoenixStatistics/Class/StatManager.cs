@@ -274,7 +274,7 @@ namespace PhoenixStatistics.Class
             {
                 double[] ages = new double[(int)vMaxAge + 1];
                 for (int i = 0; i < (int)vMaxAge + 1; i++ )
-                    ages[i] += i + 1;  
+                    ages[i] += i;  
                 return ages;
             } 
         }

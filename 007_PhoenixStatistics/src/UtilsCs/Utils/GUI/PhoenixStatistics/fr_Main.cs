@@ -583,6 +583,7 @@ namespace PhoenixStatistics.GUI
             this.tsMenu_About.Name = "tsMenu_About";
             this.tsMenu_About.Size = new System.Drawing.Size(140, 22);
             this.tsMenu_About.Text = "&A propos...";
+            this.tsMenu_About.Click += new System.EventHandler(this.Click_About);
             // 
             // fr_Main
             // 
