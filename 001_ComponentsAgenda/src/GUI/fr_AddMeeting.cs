@@ -92,6 +92,11 @@ namespace PhoenixAgenda.GUI
             {
                 vIDPatient = value;
                 tsPB_ProgressBar.Style = ProgressBarStyle.Marquee;
+
+                // Le résultat revient par la fenêtre (Invoke) : il lui faut son handle, même avant ShowDialog
+                if (!IsHandleCreated)
+                    CreateHandle();
+
                 if (th_Filler != null && !th_Filler.IsAlive)
                 {
                     ThreadHandle h = new ThreadHandle(value, this);
@@ -223,9 +228,6 @@ namespace PhoenixAgenda.GUI
                 else
                     MessageBox.Show(MessageData, "Attention", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-
-            this.DialogResult = DialogResult.OK;
-               
         }
 
         private void Click_RemoveMeeting(object sender, EventArgs e)

@@ -60,6 +60,9 @@ namespace PhoenixAgenda
 				//Associe l'ensemble à la fenêtre
 				frMain.MeetingSet = set;
 
+				//Seule, la fenêtre montre son menu (dans le Commander, il est fusionné au sien)
+				frMain.MainMenuStrip.Visible = true;
+
 				//Démarre l'application
 				Application.Run(frMain);
 			}

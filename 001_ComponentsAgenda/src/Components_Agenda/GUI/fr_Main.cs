@@ -121,6 +121,8 @@ namespace PhoenixAgenda.GUI
             this.ma_Month.Location = vOutOfFrame;
 
             this.tsmi_Month.Visible = true;
+            // Fusionné au menu du Commander, l'élément n'y prend sa place que si ce menu se redispose (Mono)
+            this.tsmi_Month.GetCurrentParent().PerformLayout();
 
             // First hour
             da_Day.DisplayFirstHour();
@@ -185,6 +187,7 @@ namespace PhoenixAgenda.GUI
             this.ShowMonth();
 
             tsmi_Today.Visible = true;
+            tsmi_Today.GetCurrentParent().PerformLayout();
         }
 
 

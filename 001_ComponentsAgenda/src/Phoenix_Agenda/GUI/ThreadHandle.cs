@@ -74,7 +74,7 @@ namespace PhoenixAgenda.GUI
 				UpdateGui = FillDataGridView;
 				try
 				{
-					vDgv.Invoke(UpdateGui, ds);
+					vFrame.Invoke(UpdateGui, ds);
 				}
 				catch(System.InvalidOperationException ex)
 				{
@@ -124,7 +124,7 @@ namespace PhoenixAgenda.GUI
 				UpdateGui = FillDataGridView;
 				try
 				{
-					vDgv.Invoke(UpdateGui, ds);
+					vFrame.Invoke(UpdateGui, ds);
 				}
 				catch(System.InvalidOperationException ex)
 				{
@@ -182,6 +182,9 @@ namespace PhoenixAgenda.GUI
 
 			vDgv.Columns["DateNaissance"].Visible = true;
 			vDgv.Columns["DateNaissance"].HeaderText = "Date de naissance";
+
+			//Mono ne recalcule pas seul la largeur des colonnes restées visibles
+			vDgv.PerformLayout();
 
 			vProgressBar.Style = ProgressBarStyle.Blocks;
 		}

@@ -251,6 +251,13 @@ namespace Components.Agenda.GUI
         }
 
         /// <summary>
+        ///     La molette ne fait pas défiler la vue d'une page : elle remonte à l'hôte, qui appelle Wheel
+        /// </summary>
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+        }
+
+        /// <summary>
         ///     Dessine les heures, les plages libres et les rendez-vous
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)

@@ -562,6 +562,8 @@ namespace PhoenixDLL.GUI.Seekers
             vFrame.dgv_Results.Columns["Prenom"].HeaderText = "Prénom";
             vFrame.dgv_Results.Columns["DateNaissance"].Visible = true;
             vFrame.dgv_Results.Columns["DateNaissance"].HeaderText = "Date de naissance";
+            // Mono ne recalcule pas seul la largeur des colonnes restées visibles
+            vFrame.dgv_Results.PerformLayout();
             vFrame.tsPB_ProgressBar.Style = ProgressBarStyle.Blocks;
         }
         #endregion // DATABASE
