@@ -96,7 +96,7 @@ namespace PhoenixMoney.GUI
                         sql.SqlQuery = "SELECT p.id_Patient,p.Nom, p.Prenom, p.DateNaissance, r.Debut, r.id_rdv, FORMAT(r.Fin, \"hh:nn\")as Fin, p.Honoraire FROM Patient p, RendezVous r WHERE r.id_Patient = p.id_Patient AND r.came_to_rdv = true AND r.a_paye = false;";
                         break;
                     case FrameUse.UncameMeetings:
-                        sql.SqlQuery = "SELECT p.id_Patient,p.Nom, p.Prenom, p.DateNaissance, r.Debut, r.id_rdv, FORMAT(r.Fin, \"hh:nn\")as Fin, p.Honoraire FROM Patient p, RendezVous r WHERE r.id_Patient = p.id_Patient AND r.came_to_rdv = false";
+                        sql.SqlQuery = "SELECT p.id_Patient,p.Nom, p.Prenom, p.DateNaissance, r.Debut, r.id_rdv, FORMAT(r.Fin, \"hh:nn\")as Fin, p.Honoraire FROM Patient p, RendezVous r WHERE r.id_Patient = p.id_Patient AND r.came_to_rdv = false AND r.Debut < DATE()";
                         break;
                     default:
                         break;

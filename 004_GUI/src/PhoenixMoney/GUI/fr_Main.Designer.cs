@@ -178,7 +178,7 @@ namespace PhoenixMoney.GUI
             // 
             // lbl_Sur
             // 
-            this.lbl_Sur.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.lbl_Sur.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.lbl_Sur.AutoSize = true;
             this.lbl_Sur.Location = new System.Drawing.Point(309, 14);
             this.lbl_Sur.Name = "lbl_Sur";

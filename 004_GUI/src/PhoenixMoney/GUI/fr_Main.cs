@@ -202,6 +202,7 @@ namespace PhoenixMoney.GUI
                     rb_Payed_No.Checked = false;
                     rb_Payed_Yes.Checked = false;
                     lbl_Nom_Prenom.Text = "Gestion de ...";
+                    tb_APayer.Text = "0";
                 }
                 catch (OleDbException ex)
                 {
