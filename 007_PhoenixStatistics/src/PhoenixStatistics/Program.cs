@@ -15,6 +15,8 @@ namespace PhoenixStatistics
             Application.SetCompatibleTextRenderingDefault(false);
             GUI.fr_Main frm = new GUI.fr_Main();
             frm.CalculateStatistice();
+            //Seule, la fenêtre montre son menu (dans le Commander, il est fusionné au sien)
+            frm.MainMenuStrip.Visible = true;
             Application.Run(frm);
         }
     }

@@ -593,6 +593,7 @@ namespace PhoenixStatistics.GUI
             this.Controls.Add(this.ms_Menu);
             this.Controls.Add(this.tc_Tabs);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MainMenuStrip = this.ms_Menu;
             this.Name = "fr_Main";
             this.Text = "Phoenix - Stata";
             this.Load += new System.EventHandler(this.fr_Main_Load);
