@@ -248,6 +248,8 @@ namespace PhoenixDLL.GUI.Seekers
                     vPatientManager.LastUpdate = (DateTime)this.dgv_Results.SelectedRows[0].Cells["derniere_MAJ"].Value;
                 if (!this.dgv_Results.SelectedRows[0].Cells["Honoraire"].Value.Equals(DBNull.Value))
                     vPatientManager.Honoraire = (int)this.dgv_Results.SelectedRows[0].Cells["Honoraire"].Value;
+                vPatientManager.DateInscription = (DateTime)this.dgv_Results.SelectedRows[0].Cells["Prem_Consult"].Value;
+                vPatientManager.SetDebt((int)(float)this.dgv_Results.SelectedRows[0].Cells["Dette_Patient"].Value);
             }
         }
         #endregion DOUBLE CLICK

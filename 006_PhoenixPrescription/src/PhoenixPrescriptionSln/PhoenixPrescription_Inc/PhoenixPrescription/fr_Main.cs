@@ -33,6 +33,8 @@ namespace PhoenixPrescription.GUI
         public fr_Main()
         {
             InitializeComponent();
+            //Sous Mono, une colonne liée prend pour nom le nom affiché de sa propriété : elle le garde pour titre et reprend le nom de la propriété
+            this.dgv_Prescription.ColumnAdded += delegate(object sender, DataGridViewColumnEventArgs e) { e.Column.HeaderText = e.Column.HeaderText; e.Column.Name = e.Column.DataPropertyName; };
             Options.Instance.OptionChanged += new OnOptionChangedHandler(this.Event_OptionChanged);
             this.SetLabelsVisible(false);
             this.lbl_Medicament.Text = "";
@@ -41,6 +43,7 @@ namespace PhoenixPrescription.GUI
             this.ts_Managment.AutoSize = true;
             this.tsMenu_Managment.Checked = Options.Instance.PegaMenu.ManagmentVisible;
             this.ts_Managment.Visible = Options.Instance.PegaMenu.ManagmentVisible;
+            this.tsc_Container.TopToolStripPanelVisible = this.tsMenu_Managment.Checked;
             this.tsMenu_Options.Visible = Options.Instance.OptionsMenuVisible;
         }
         #endregion
@@ -64,6 +67,7 @@ namespace PhoenixPrescription.GUI
                 return;
 
             this.vPatientManager = fr.SelectedItem;
+            this.vPrescriptionManager.PatientManager = this.vPatientManager; //Le médicament déjà choisi est prescrit au patient affiché
             this.tsMenu_SelectionMedic.Enabled = true;
             this.SetLabelsVisible(true);
 
@@ -260,6 +264,7 @@ namespace PhoenixPrescription.GUI
                this.dgv_Prescription.DataSource = null;
                this.vPrescriptionList[index].Delete();
                this.vPrescriptionList.RemoveAt(index);
+               ((CurrencyManager)this.BindingContext[this.vPrescriptionList]).Refresh(); //Mono: la position suit la liste raccourcie
                this.dgv_Prescription.DataSource = this.vPrescriptionList;
 
                //On affiche les propriétés de la liste à afficher.
@@ -305,9 +310,11 @@ namespace PhoenixPrescription.GUI
                     if (presMan.Empty)
                         this.vPrescriptionList.RemoveAt(i);
                 }
+                this.lbl_Prescriptions.Text = "Total des prescriptions: " + this.CountPrescriptions(this.vPatientManager);
 
                 if (this.vPrescriptionList.Count > 0)
                 {
+                    ((CurrencyManager)this.BindingContext[this.vPrescriptionList]).Refresh(); //Mono: la position suit la liste raccourcie
                     this.dgv_Prescription.DataSource = null;
                     this.dgv_Prescription.DataSource = this.vPrescriptionList;
 
@@ -368,6 +375,7 @@ namespace PhoenixPrescription.GUI
                 this.tsMenu_Managment.Checked = false;
                 this.ts_Managment.Visible = false;
             }
+            this.tsc_Container.TopToolStripPanelVisible = this.tsMenu_Managment.Checked; //Sous Mono, le panneau resté vide ne se réaffiche pas de lui-même
 
             PegaMenu pegaMenu = new PegaMenu();
             pegaMenu.ManagmentVisible = this.ts_Managment.Visible;
