@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using PhoenixCommander.GUI;
+using PhoenixDLL.Class;
+using PhoenixStatistics.Class;
+using Xunit;
+
+namespace Phoenix.Tests
+{
+    public class CommanderTests : IDisposable
+    {
+        private readonly string vDataBase = TestDatabase.UseFreshCopy();
+        private readonly fr_Main vMain = new fr_Main();
+
+        public CommanderTests()
+        {
+            // Comme Program.cs : les rendez-vous et les statistiques sont donnés à la fenêtre
+            MeetingSet set = new MeetingSet();
+            set.Path = vDataBase;
+            set.Fill();
+            StatManager stats = new StatManager();
+            stats.CalculateMeetingOnMonth();
+            stats.CalculateAges();
+            stats.CalculateWomenAges();
+            stats.CalculateMenAges();
+            stats.CalculateAllCount();
+            stats.CalculateAllAverageAges();
+            vMain.MeetingSet = set;
+            vMain.StatManager = stats;
+            Options.Instance.IsEventable = true;
+            vMain.Show();
+        }
+
+        public void Dispose()
+        {
+            vMain.Dispose();
+            File.Delete(vDataBase);
+        }
+
+        // Un élément du menu Modules de Phoenix
+        private ToolStripItem Item(string _Name)
+        {
+            foreach (ToolStripItem item in vMain.MainMenuStrip.Items)
+                if (item.Name == "tsmi_Modules")
+                    return ((ToolStripMenuItem)item).DropDownItems[_Name];
+            return null;
+        }
+
+        [Fact]
+        public void EachModuleOpensOnceAsAChildWhoseMenuIsMerged()
+        {
+            int own = vMain.MainMenuStrip.Items.Count;
+            foreach (string module in new string[] { "Agenda", "Paga", "Poto", "Pega", "Stata" })
+            {
+                Item("tsmi_" + module).PerformClick();
+                Form child = vMain.ActiveMdiChild;
+                Assert.Same(vMain, child.MdiParent);
+                Assert.Equal(child.GetType().Namespace, vMain.MdiChildren[vMain.MdiChildren.Length - 1].GetType().Namespace);
+                Assert.True(vMain.MainMenuStrip.Items.Count > own, module + " : son menu n'a pas rejoint celui de Phoenix");
+            }
+            Item("tsmi_Agenda").PerformClick();
+            Assert.Equal(5, vMain.MdiChildren.Length);
+            Assert.IsType<PhoenixAgenda.GUI.fr_Main>(vMain.ActiveMdiChild);
+        }
+
+        [Fact]
+        public void TheDeckMovesWithItsPosition()
+        {
+            ToolStrip deck = (ToolStrip)vMain.Controls["ts_Deck"];
+            Options.Instance.DeckPosition = DeckPosition.Gauche;
+            Assert.Equal(DockStyle.Left, deck.Dock);
+            Options.Instance.DeckPosition = DeckPosition.Haut;
+            Assert.Equal(DockStyle.Top, deck.Dock);
+        }
+    }
+}
