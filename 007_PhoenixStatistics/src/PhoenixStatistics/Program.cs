@@ -15,8 +15,9 @@ namespace PhoenixStatistics
             Application.SetCompatibleTextRenderingDefault(false);
             GUI.fr_Main frm = new GUI.fr_Main();
             frm.CalculateStatistice();
-            //Seule, la fenêtre montre son menu (dans le Commander, il est fusionné au sien)
+            //Seule, la fenêtre montre son menu (dans le Commander, il est fusionné au sien), au-dessus des onglets
             frm.MainMenuStrip.Visible = true;
+            frm.MainMenuStrip.SendToBack();
             Application.Run(frm);
         }
     }
