@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Components.Agenda.Management;
@@ -9,6 +8,7 @@ using PhoenixDLL.Class;
 using PhoenixDLL.Class.Managers;
 using Utils.DataBase;
 using Xunit;
+using static Phoenix.Tests.TestWindows;
 
 namespace Phoenix.Tests
 {
@@ -68,36 +68,6 @@ namespace Phoenix.Tests
             frame.MeetingSet.MeetingList = _Set.MeetingList;
             frame.Show();
             return frame;
-        }
-
-        // Les messages de l'interface passent tant que la condition n'est pas remplie (la recherche est dans un thread)
-        private static void WaitFor(Func<bool> _Condition)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!_Condition() && watch.Elapsed.TotalSeconds < 10)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            Assert.True(_Condition());
-        }
-
-        // Répond à la prochaine boîte de message, comme l'utilisateur
-        private static void Answer(DialogResult _Answer)
-        {
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms)
-                    if (form.Modal)
-                    {
-                        timer.Dispose();
-                        form.DialogResult = _Answer;
-                        return;
-                    }
-            };
-            timer.Start();
         }
 
         private static void Press(Form _Form, string _Button)

@@ -7,6 +7,7 @@ using PhoenixDLL.GUI.Managers;
 using PhoenixMoney.GUI;
 using Utils.DataBase;
 using Xunit;
+using static Phoenix.Tests.TestWindows;
 
 namespace Phoenix.Tests
 {
@@ -16,14 +17,10 @@ namespace Phoenix.Tests
     public class MoneyTests : IDisposable
     {
         private readonly string vDataBase = TestDatabase.UseFreshCopy();
-        private readonly Queue<KeyValuePair<string, Action<Form>>> vModals = new Queue<KeyValuePair<string, Action<Form>>>();
         private readonly List<string> vTitles = new List<string>();
-        private Timer vTimer;
 
         public void Dispose()
         {
-            if (vTimer != null)
-                vTimer.Dispose();
             File.Delete(vDataBase);
         }
 
@@ -61,28 +58,6 @@ namespace Phoenix.Tests
             _Form.GetType().GetMethod(_Handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_Form, new object[] { grid, EventArgs.Empty });
         }
 
-        // Les fenêtres modales qu'ouvre la tâche (MessageBoxForm pour une boîte de message), servies dans l'ordre pendant leur boucle,
-        // hors de la minuterie (une fenêtre modale que le pas ouvre est servie à son tour)
-        private void WhenShown(string _Type, Action<Form> _Step)
-        {
-            vModals.Enqueue(new KeyValuePair<string, Action<Form>>(_Type, _Step));
-            if (vTimer != null)
-                return;
-            vTimer = new Timer();
-            vTimer.Interval = 50;
-            vTimer.Tick += delegate
-            {
-                foreach (Form form in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
-                    if (vModals.Count > 0 && form.Visible && form.GetType().Name == vModals.Peek().Key)
-                    {
-                        vTitles.Add(form.Text);
-                        form.BeginInvoke(vModals.Dequeue().Value, form);
-                        return;
-                    }
-            };
-            vTimer.Start();
-        }
-
         private static fr_HistoryNonCameMeeting History(FrameUse _Use)
         {
             fr_HistoryNonCameMeeting frame = new fr_HistoryNonCameMeeting();
@@ -116,7 +91,7 @@ namespace Phoenix.Tests
             Get<RadioButton>(main, "rb_Came_Yes").Checked = true;
             Get<RadioButton>(main, "rb_Payed_Yes").Checked = true;
             Get<TextBox>(main, "tb_APayer").Text = "50";
-            WhenShown("MessageBoxForm", f => f.DialogResult = DialogResult.OK);
+            Answer("MessageBoxForm", f => { vTitles.Add(f.Text); f.DialogResult = DialogResult.OK; return true; });
             Get<Button>(main, "btn_OK").PerformClick();
 
             Assert.Equal(new[] { "Information" }, vTitles);
@@ -129,7 +104,7 @@ namespace Phoenix.Tests
             // Le rendez-vous suivant, venu mais non payé, ne reprend pas la somme du précédent
             DoubleClick(main, "dgv_Today", "EventDoubleClick_DGV_Today", 1);
             Get<RadioButton>(main, "rb_Came_Yes").Checked = true;
-            WhenShown("MessageBoxForm", f => f.DialogResult = DialogResult.OK);
+            Answer(DialogResult.OK);
             Get<Button>(main, "btn_OK").PerformClick();
             Assert.Equal(100f, Scalar("SELECT Dette_Patient FROM Patient WHERE id_Patient = " + martin));
             Assert.Equal(true, Scalar("SELECT came_to_rdv FROM RendezVous WHERE id_rdv = " + second));
@@ -148,7 +123,7 @@ namespace Phoenix.Tests
             DoubleClick(main, "dgv_Today", "EventDoubleClick_DGV_Today", 0);
             Get<RadioButton>(main, "rb_Payed_Yes").Checked = true;
             Get<TextBox>(main, "tb_APayer").Text = "cinquante";
-            WhenShown("MessageBoxForm", f => f.DialogResult = DialogResult.OK);
+            Answer("MessageBoxForm", f => { vTitles.Add(f.Text); f.DialogResult = DialogResult.OK; return true; });
             Get<Button>(main, "btn_OK").PerformClick();
 
             Assert.Equal(new[] { "Attention" }, vTitles);
@@ -217,10 +192,12 @@ namespace Phoenix.Tests
             int meeting = Meeting(Patient("LEROY", 80, 60), DateTime.Today.AddDays(-1), false, false);
             fr_HistoryNonCameMeeting frame = History(FrameUse.UncameMeetings);
 
-            WhenShown("fr_MeetingManager", f =>
+            Answer("fr_MeetingManager", f =>
             {
+                vTitles.Add(f.Text);
                 ((fr_MeetingManager)f).MeetingManager.Came = true;
                 f.AcceptButton.PerformClick();
+                return true;
             });
             Get<ToolStripMenuItem>(frame, "tsMenu_Came").PerformClick();
 
@@ -236,10 +213,11 @@ namespace Phoenix.Tests
             Meeting(leroy, DateTime.Today.AddDays(-1), true, false);
             fr_HistoryNonCameMeeting frame = History(FrameUse.UnpayedMeetings);
 
-            WhenShown("fr_PatientManager", f =>
+            Answer("fr_PatientManager", f =>
             {
                 ((fr_PatientManager)f).Manager.Surname = "Anne";
                 f.AcceptButton.PerformClick();
+                return true;
             });
             Get<ToolStripMenuItem>(frame, "tsMenu_Modify").PerformClick();
 
@@ -259,7 +237,7 @@ namespace Phoenix.Tests
             fr_HistoryNonCameMeeting frame = History(FrameUse.UnpayedMeetings);
             string missed = null, automatic = null, manual = null;
 
-            WhenShown("fr_Evaluate", f =>
+            Answer("fr_Evaluate", f =>
             {
                 missed = Get<Label>(f, "lbl_MissedMeetings").Text;
                 automatic = Get<Label>(f, "lbl_Debt").Text;
@@ -268,8 +246,9 @@ namespace Phoenix.Tests
                 Get<Button>(f, "btn_Debt").PerformClick();
                 manual = Get<Label>(f, "lbl_Debt").Text;
                 Get<Button>(f, "btn_Update").PerformClick();
+                return true;
             });
-            WhenShown("MessageBoxForm", f => f.DialogResult = DialogResult.Yes);
+            Answer(DialogResult.Yes);
             Get<ToolStripMenuItem>(frame, "tsMenu_Dette").PerformClick();
 
             Assert.Equal("Rendez-vous non payés: 2", missed);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
@@ -13,6 +12,7 @@ using PhoenixDLL.GUI;
 using PhoenixDLL.GUI.Seekers;
 using Utils.DataBase;
 using Xunit;
+using static Phoenix.Tests.TestWindows;
 
 namespace Phoenix.Tests
 {
@@ -54,42 +54,12 @@ namespace Phoenix.Tests
             method.Invoke(_Target, method.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
         }
 
-        // Les réponses de l'utilisateur aux fenêtres modales à venir, dans l'ordre : chacune rend true quand elle a répondu
-        private static void Answer(params Func<Form, bool>[] _Answers)
-        {
-            Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>(_Answers);
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms)
-                    if (form.Modal && form.Visible && answers.Count > 0 && answers.Peek()(form))
-                    {
-                        answers.Dequeue();
-                        break;
-                    }
-                if (answers.Count == 0)
-                    timer.Dispose();
-            };
-            timer.Start();
-        }
-
-        private static void WaitFor(Func<bool> _Done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!_Done() && DateTime.Now < end)
-                Application.DoEvents();
-            Assert.True(_Done());
-        }
-
         // Fichier > Sélection d'un patient... : le patient cherché par son nom puis double-cliqué dans fr_PatientSeeker
         private void SelectPatient()
         {
-            Answer(form =>
+            Answer("fr_PatientSeeker", form =>
             {
-                fr_PatientSeeker seeker = form as fr_PatientSeeker;
-                if (seeker == null)
-                    return false;
+                fr_PatientSeeker seeker = (fr_PatientSeeker)form;
                 if (seeker.tb_Name.Text == "")
                     seeker.tb_Name.Text = "Dur";
                 if (seeker.dgv_Results.Rows.Count == 0)
@@ -146,7 +116,8 @@ namespace Phoenix.Tests
             string second = Picture("dos.png", 600, 900, ImageFormat.Png);
             OpenFileDialog dialog = Item<OpenFileDialog>("ofd_PicturesSelection");
             // La fenêtre de Mono derrière OpenFileDialog : les deux fichiers tapés dans le nom, puis Ouvrir
-            Answer(form =>
+            Size thumb = Size.Empty;
+            Answer(null, form =>
             {
                 Form dialogForm = (Form)typeof(FileDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
                 if (form != dialogForm)
@@ -154,24 +125,23 @@ namespace Phoenix.Tests
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = "\"" + first + "\" \"" + second + "\"";
                 ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
                 return true;
-            }, form =>
+            });
+            Answer("fr_Remarks", form =>
             {
-                if (!(form is PhoenixPics.GUI.fr_Remarks))
-                    return false;
-                Assert.Equal(new Size(100, 100), ((PictureBox)form.Controls["pb_Thumb"]).Image.Size);
+                thumb = ((PictureBox)form.Controls["pb_Thumb"]).Image.Size;
                 form.Controls["tb_Remark"].Text = "Genou gauche, \"épaule\"";
                 ((Button)form.AcceptButton).PerformClick();
                 return true;
-            }, form =>
+            });
+            Answer("fr_Remarks", form =>
             {
-                if (!(form is PhoenixPics.GUI.fr_Remarks))
-                    return false;
                 form.Controls["tb_Remark"].Text = "abandonnée";
                 ((Button)form.CancelButton).PerformClick();
                 return true;
             });
             Item<ToolStripMenuItem>("tsMenu_AjoutPhoto").PerformClick();
 
+            Assert.Equal(new Size(100, 100), thumb);
             DataTable photos = Photos();
             Assert.Equal(2, photos.Rows.Count);
             Assert.Equal(vPatient.IDPatient, photos.Rows[0]["id_Patient"]);
@@ -200,11 +170,9 @@ namespace Phoenix.Tests
             Assert.Equal("Cheville", Item<TextBox>("tb_Remarks").Text);
 
             bool shown = false;
-            Answer(form =>
+            Answer("fr_FullScreenPicture", form =>
             {
-                fr_FullScreenPicture full = form as fr_FullScreenPicture;
-                if (full == null)
-                    return false;
+                fr_FullScreenPicture full = (fr_FullScreenPicture)form;
                 shown = full.Image == picture.Image;
                 Call(full, "EventDoubleClick_PictureBox");
                 return true;
@@ -238,19 +206,11 @@ namespace Phoenix.Tests
             SelectPatient();
             ListBox thumbs = Item<ListBox>("lb_Thumb");
             thumbs.SelectedIndex = 1;
-            Answer(form =>
-            {
-                form.DialogResult = DialogResult.No;
-                return true;
-            });
+            Answer(DialogResult.No);
             Item<Button>("btn_Del").PerformClick();
             Assert.Equal(2, Photos().Rows.Count);
 
-            Answer(form =>
-            {
-                form.DialogResult = DialogResult.Yes;
-                return true;
-            });
+            Answer(DialogResult.Yes);
             Item<Button>("btn_Del").PerformClick();
             Assert.Equal("Genou", Photos().Rows.Cast<DataRow>().Single()["Remarques"]);
             Assert.Equal(new object[] { "1" }, thumbs.Items.Cast<object>().ToArray());

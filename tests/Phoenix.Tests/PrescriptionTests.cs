@@ -17,6 +17,7 @@ using PhoenixDLL.Print;
 using PhoenixPrescription.GUI;
 using Utils.DataBase;
 using Xunit;
+using static Phoenix.Tests.TestWindows;
 
 namespace Phoenix.Tests
 {
@@ -66,32 +67,10 @@ namespace Phoenix.Tests
             return (T)_Form.Controls.Find(_Name, true)[0];
         }
 
-        // Agit sur la fenêtre modale de ce type dès qu'elle est ouverte, jusqu'à ce que _Step rende vrai (ou la ferme après 10 s)
-        private static void WhenOpen(string _Type, Func<Form, bool> _Step)
-        {
-            Timer timer = new Timer();
-            int ticks = 0;
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == _Type && f.Visible);
-                if (form == null)
-                    return;
-                bool done = false;
-                try { done = _Step(form); }
-                catch (Exception) { }
-                if (done || ++ticks > 200)
-                    timer.Dispose();
-                if (!done && ticks > 200)
-                    form.Close();
-            };
-            timer.Start();
-        }
-
         // Dans la fenêtre de recherche, tape le début du nom puis choisit le premier résultat, comme par un double-clic
         private static void Choose(string _Seeker, string _Field, string _Text)
         {
-            WhenOpen(_Seeker, delegate(Form seeker)
+            Answer(_Seeker, delegate(Form seeker)
             {
                 TextBox field = Find<TextBox>(seeker, _Field);
                 DataGridView results = ((fr_RootSeeker)seeker).dgv_Results;
@@ -146,7 +125,7 @@ namespace Phoenix.Tests
             grid.ClearSelection();
             grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Remarque"].Value == "Le soir").Selected = true;
 
-            WhenOpen("MessageBoxForm", delegate(Form question) { question.DialogResult = DialogResult.Yes; return true; });
+            Answer(DialogResult.Yes);
             Find<Button>(frame, "btn_Delete").PerformClick();
 
             Assert.True(frame.Deleted);
