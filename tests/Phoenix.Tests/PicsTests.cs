@@ -115,6 +115,8 @@ namespace Phoenix.Tests
             string first = Picture("genou.jpg", 300, 240, ImageFormat.Jpeg);
             string second = Picture("dos.png", 600, 900, ImageFormat.Png);
             OpenFileDialog dialog = Item<OpenFileDialog>("ofd_PicturesSelection");
+            // Ouverte dans le dossier courant, comme la première fois, non dans celui que Mono a retenu (~/.mono/mwf_config) et qui peut ne plus exister
+            dialog.InitialDirectory = Environment.CurrentDirectory;
             // La fenêtre de Mono derrière OpenFileDialog : les deux fichiers tapés dans le nom, puis Ouvrir
             Size thumb = Size.Empty;
             Answer(null, form =>
