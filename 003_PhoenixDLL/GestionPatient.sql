@@ -48,7 +48,7 @@ CREATE TABLE Patient (
 	Prem_Consult DATETIME NOT NULL,
 	Motif_1 MEMO,
 	Motif_2 MEMO,
-	Derniere_MAJ DATETIME,
+	Derniere_MAJ DATETIME DEFAULT (datetime('now', 'localtime', 'start of day')),
 	Dette_Patient REAL NOT NULL DEFAULT 0,
 	Honoraire INTEGER NOT NULL DEFAULT 0,
 	Mauvais_Payeur BIT NOT NULL DEFAULT 0,

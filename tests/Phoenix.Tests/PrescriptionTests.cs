@@ -135,6 +135,53 @@ namespace Phoenix.Tests
             frame.Dispose();
         }
 
+        [Fact]
+        public void AnotherPatientChosenAfterASecondRowWasClickedGetsHisPrescriptionListed()
+        {
+            NewPatient("Moreau", "Paul");
+            NewPatient("Bernard", "Luc");
+            NewDrug("Arnica 9CH", "Homéopathie");
+            fr_Main frame = new fr_Main();
+            frame.Show();
+            ToolStripItem selectPatient = ((ToolStripMenuItem)frame.MainMenuStrip.Items["fichierToolStripMenuItem"]).DropDownItems["tsMenu_SelectionPatient"];
+            DataGridView grid = Find<DataGridView>(frame, "dgv_Prescription");
+
+            Choose("fr_PatientSeeker", "tb_Name", "Mor");
+            selectPatient.PerformClick();
+            for (int i = 0; i < 2; i++)
+            {
+                Choose("fr_DrugsSeeker", "tb_Nom", "Arn");
+                Find<Button>(frame, "btn_SelectMedic").PerformClick();
+                Find<Button>(frame, "btn_Accepter").PerformClick();
+            }
+            grid.CurrentCell = grid.Rows[1].Cells["DrugsManager"];
+
+            Choose("fr_PatientSeeker", "tb_Name", "Ber");
+            selectPatient.PerformClick();
+            Choose("fr_DrugsSeeker", "tb_Nom", "Arn");
+            Find<Button>(frame, "btn_SelectMedic").PerformClick();
+            Find<TextBox>(frame, "tb_Remarks").Text = "Pour Luc";
+            Find<Button>(frame, "btn_Accepter").PerformClick();
+
+            Assert.Equal("Pour Luc", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["Remark"].Value);
+            Assert.Equal("Total des prescriptions: 1", Find<Label>(frame, "lbl_Prescriptions").Text);
+            frame.Dispose();
+        }
+
+        [Fact]
+        public void APatientAddedIsFoundByTheSeekerQueryWithTodayAsLastVisit()
+        {
+            NewPatient("Moreau", "Paul");
+            OleDbSql sql = new OleDbSql(vDataBase);
+            sql.PrepareProcedure("SELECT_Patient");
+            sql.Parameters.Add("[_Nom]", System.Data.OleDb.OleDbType.VarChar).Value = "Mor%";
+            sql.Parameters.Add("[_Prenom]", System.Data.OleDb.OleDbType.VarChar).Value = "%";
+            DataSet ds = new DataSet();
+            sql.ExecuteSqlProcedure(ref ds);
+
+            Assert.Equal(DateTime.Today, Assert.Single(ds.Tables[0].Rows.Cast<DataRow>())["Derniere_MAJ"]);
+        }
+
         // Contrôleur d'impression qui dessine chaque page sur une image, en texte net (sans lissage)
         private class PagesController : PrintController
         {

@@ -6,7 +6,6 @@ namespace PhoenixDLL.Class.Managers
 	public enum Sex
 	{
 		Homme,
-		Femme,
-		Male = Homme
+		Femme
 	}
 }

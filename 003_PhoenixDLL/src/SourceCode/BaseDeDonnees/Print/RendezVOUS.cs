@@ -75,6 +75,7 @@ namespace PhoenixDLL.Print
                     e.Graphics.DrawString((Index + 1) + "- " + vMeetingSet[Index].ToString(), Police, new SolidBrush(Color.Black), Position);
                     ++Index;
                 }
+                Index = 0; //Chaque impression du document repart du premier rendez-vous
             }
             catch (OutOfPageException err)
             {

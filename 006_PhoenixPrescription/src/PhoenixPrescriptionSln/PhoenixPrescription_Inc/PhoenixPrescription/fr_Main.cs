@@ -72,10 +72,11 @@ namespace PhoenixPrescription.GUI
             this.SetLabelsVisible(true);
 
             this.vPrescriptionList.Clear();
+            ((CurrencyManager)this.BindingContext[this.vPrescriptionList]).Refresh(); //Mono: la position suit la liste vidée
             this.dgv_Prescription.DataSource = null;
 
             //Récupération et affichage des propriétés du patient
-            if (fr.SelectedItem.Sex == Sex.Male)
+            if (fr.SelectedItem.Sex == Sex.Homme)
                 this.lbl_Nom.Text = "Monsieur ";
             else
                 this.lbl_Nom.Text = "Madame ";
@@ -198,7 +199,7 @@ namespace PhoenixPrescription.GUI
             this.lbl_LastUpdate.Text = "Dernière visite: " + frMan.Manager.LastUpdate.ToLongDateString();
 
             string patientName;
-            if (frMan.Manager.Sex == Sex.Male)
+            if (frMan.Manager.Sex == Sex.Homme)
                 patientName = "Monsieur ";
             else
                 patientName = "Madame ";
@@ -312,9 +313,9 @@ namespace PhoenixPrescription.GUI
                 }
                 this.lbl_Prescriptions.Text = "Total des prescriptions: " + this.CountPrescriptions(this.vPatientManager);
 
+                ((CurrencyManager)this.BindingContext[this.vPrescriptionList]).Refresh(); //Mono: la position suit la liste raccourcie
                 if (this.vPrescriptionList.Count > 0)
                 {
-                    ((CurrencyManager)this.BindingContext[this.vPrescriptionList]).Refresh(); //Mono: la position suit la liste raccourcie
                     this.dgv_Prescription.DataSource = null;
                     this.dgv_Prescription.DataSource = this.vPrescriptionList;
 
