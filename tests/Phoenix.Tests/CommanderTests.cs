@@ -5,6 +5,7 @@ using PhoenixCommander.GUI;
 using PhoenixDLL.Class;
 using PhoenixStatistics.Class;
 using Xunit;
+using static Phoenix.Tests.TestWindows;
 
 namespace Phoenix.Tests
 {
@@ -34,7 +35,7 @@ namespace Phoenix.Tests
 
         public void Dispose()
         {
-            vMain.Dispose();
+            vMain.Close();
             File.Delete(vDataBase);
         }
 
@@ -72,6 +73,19 @@ namespace Phoenix.Tests
             Assert.Equal(DockStyle.Left, deck.Dock);
             Options.Instance.DeckPosition = DeckPosition.Haut;
             Assert.Equal(DockStyle.Top, deck.Dock);
+        }
+
+        [Fact]
+        public void AnotherDatabaseAsksToRestartAndNoKeepsTheSuiteRunning()
+        {
+            string question = null;
+            Answer("MessageBoxForm", f => { question = f.Text; f.DialogResult = DialogResult.No; return true; });
+            string other = TestDatabase.FreshCopy();
+            Options.Instance.Path = other;
+
+            Assert.Equal("Question", question);
+            Assert.True(vMain.Visible);
+            File.Delete(other);
         }
     }
 }

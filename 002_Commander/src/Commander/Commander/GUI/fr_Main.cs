@@ -29,6 +29,7 @@ namespace PhoenixCommander.GUI
 
 			ApplyDeck();
 			Options.Instance.OptionChanged += new OnOptionChangedHandler(Event_OptionChanged);
+			Options.Instance.RestartNeeded += new OnRestardNeededHandler(Event_RestartNeeded);
 		}
 		#endregion
 
@@ -93,6 +94,18 @@ namespace PhoenixCommander.GUI
 			ApplyDeck();
 		}
 
+		// Une autre base a été choisie : les rendez-vous et les statistiques lus au démarrage viennent de l'ancienne
+		private void Event_RestartNeeded(object sender, EventArgs e)
+		{
+			DialogResult res = MessageBox.Show("Vous avez changé de base de données. Les rendez-vous et les statistiques ne sont plus à jour. Voulez-vous redémarrer l'application?", "Question", MessageBoxButtons.YesNo);
+			if (res == DialogResult.Yes)
+			{
+				Options.Instance.Dispose(); //Mono: Restart relance avant de fermer les fenêtres, sans FormClosed : la nouvelle base est enregistrée avant
+				Application.Restart();
+				Environment.Exit(0); //Mono: Exit depuis une fenêtre modale (les options) ne finit pas la boucle principale
+			}
+		}
+
 		private void Click_Agenda(object sender, EventArgs e)
 		{
 			vAgenda = ShowModule(vAgenda, delegate
@@ -142,6 +155,7 @@ namespace PhoenixCommander.GUI
 		private void Event_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			Options.Instance.OptionChanged -= new OnOptionChangedHandler(Event_OptionChanged);
+			Options.Instance.RestartNeeded -= new OnRestardNeededHandler(Event_RestartNeeded);
 			// Enregistre les options
 			Options.Instance.Dispose();
 		}

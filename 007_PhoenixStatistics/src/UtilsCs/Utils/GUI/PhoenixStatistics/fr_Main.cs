@@ -54,6 +54,15 @@ namespace PhoenixStatistics.GUI
         }
 
         /// <summary>
+        /// Show the "Options" windows.
+        /// </summary>
+        private void MenuClick_Options(object sender, EventArgs e)
+        {
+            PhoenixDLL.GUI.fr_Options frm = new PhoenixDLL.GUI.fr_Options();
+            frm.ShowDialog();
+        }
+
+        /// <summary>
         /// Show the Age corrector windows
         /// </summary>
         private void MenuClick_AgeCorrector(object sender, EventArgs e)
@@ -577,6 +586,7 @@ namespace PhoenixStatistics.GUI
             this.tsMenu_Options.Name = "tsMenu_Options";
             this.tsMenu_Options.Size = new System.Drawing.Size(140, 22);
             this.tsMenu_Options.Text = "&Options...";
+            this.tsMenu_Options.Click += new System.EventHandler(this.MenuClick_Options);
             // 
             // tsMenu_About
             // 
