@@ -86,6 +86,22 @@ namespace Phoenix.Tests
             });
         }
 
+        // Fichier > Selection d'un patient, le premier dont le nom commence ainsi
+        private static void SelectPatient(fr_Main _Frame, string _Name)
+        {
+            Choose("fr_PatientSeeker", "tb_Name", _Name);
+            ((ToolStripMenuItem)_Frame.MainMenuStrip.Items["fichierToolStripMenuItem"]).DropDownItems["tsMenu_SelectionPatient"].PerformClick();
+        }
+
+        // "Prescrire..." l'Arnica puis "Accepter" avec la remarque
+        private static void Prescribe(fr_Main _Frame, string _Remark)
+        {
+            Choose("fr_DrugsSeeker", "tb_Nom", "Arn");
+            Find<Button>(_Frame, "btn_SelectMedic").PerformClick();
+            Find<TextBox>(_Frame, "tb_Remarks").Text = _Remark;
+            Find<Button>(_Frame, "btn_Accepter").PerformClick();
+        }
+
         [Fact]
         public void AcceptingAPrescriptionStoresItForTheSelectedPatientAndRaisesTheCount()
         {
@@ -94,12 +110,8 @@ namespace Phoenix.Tests
             fr_Main frame = new fr_Main();
             frame.Show();
 
-            Choose("fr_PatientSeeker", "tb_Name", "Mor");
-            ((ToolStripMenuItem)frame.MainMenuStrip.Items["fichierToolStripMenuItem"]).DropDownItems["tsMenu_SelectionPatient"].PerformClick();
-            Choose("fr_DrugsSeeker", "tb_Nom", "Arn");
-            Find<Button>(frame, "btn_SelectMedic").PerformClick();
-            Find<TextBox>(frame, "tb_Remarks").Text = "Trois granules le soir";
-            Find<Button>(frame, "btn_Accepter").PerformClick();
+            SelectPatient(frame, "Mor");
+            Prescribe(frame, "Trois granules le soir");
 
             Assert.Equal("Total des prescriptions: 1", Find<Label>(frame, "lbl_Prescriptions").Text);
             DataSet ds = new DataSet();
@@ -143,25 +155,15 @@ namespace Phoenix.Tests
             NewDrug("Arnica 9CH", "Homéopathie");
             fr_Main frame = new fr_Main();
             frame.Show();
-            ToolStripItem selectPatient = ((ToolStripMenuItem)frame.MainMenuStrip.Items["fichierToolStripMenuItem"]).DropDownItems["tsMenu_SelectionPatient"];
             DataGridView grid = Find<DataGridView>(frame, "dgv_Prescription");
 
-            Choose("fr_PatientSeeker", "tb_Name", "Mor");
-            selectPatient.PerformClick();
-            for (int i = 0; i < 2; i++)
-            {
-                Choose("fr_DrugsSeeker", "tb_Nom", "Arn");
-                Find<Button>(frame, "btn_SelectMedic").PerformClick();
-                Find<Button>(frame, "btn_Accepter").PerformClick();
-            }
+            SelectPatient(frame, "Mor");
+            Prescribe(frame, "Le matin");
+            Prescribe(frame, "Le soir");
             grid.CurrentCell = grid.Rows[1].Cells["DrugsManager"];
 
-            Choose("fr_PatientSeeker", "tb_Name", "Ber");
-            selectPatient.PerformClick();
-            Choose("fr_DrugsSeeker", "tb_Nom", "Arn");
-            Find<Button>(frame, "btn_SelectMedic").PerformClick();
-            Find<TextBox>(frame, "tb_Remarks").Text = "Pour Luc";
-            Find<Button>(frame, "btn_Accepter").PerformClick();
+            SelectPatient(frame, "Ber");
+            Prescribe(frame, "Pour Luc");
 
             Assert.Equal("Pour Luc", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["Remark"].Value);
             Assert.Equal("Total des prescriptions: 1", Find<Label>(frame, "lbl_Prescriptions").Text);
