@@ -314,7 +314,6 @@ namespace PhoenixAgenda.GUI
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Ajout de renez-vous";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Event_FormClosing);
             this.tlp_General.ResumeLayout(false);
             this.gb_Message.ResumeLayout(false);
             this.gb_Message.PerformLayout();

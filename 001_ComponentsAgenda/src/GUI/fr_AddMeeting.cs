@@ -106,9 +106,6 @@ namespace PhoenixAgenda.GUI
                 }
                 else
                 {
-                    if(th_Filler != null)
-                        th_Filler.Abort();
-
                     ThreadHandle h = new ThreadHandle(value, this);
                     th_Filler = new Thread(h.ProcessOnID);
                     th_Filler.Name="Data Base Thread";
@@ -318,21 +315,12 @@ namespace PhoenixAgenda.GUI
                 }
                 else
                 {
-                    if(th_Filler != null)
-                        th_Filler.Abort();
-
                     ThreadHandle h = new ThreadHandle(tb_Nom.Text, tb_Prenom.Text, this);
                     th_Filler = new Thread(h.ProcessOnName);
                     th_Filler.Name="DataBase Thread";
                     th_Filler.Start();
                 }
             }
-        }
-
-        private void Event_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (th_Filler != null && th_Filler.IsAlive)
-                th_Filler.Abort();
         }
 
         private void Dgv_DoubleClick(object sender, EventArgs e)

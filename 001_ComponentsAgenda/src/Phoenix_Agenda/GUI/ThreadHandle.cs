@@ -162,6 +162,10 @@ namespace PhoenixAgenda.GUI
 		/// <param name="_ds">DataSet à afficher</param>
 		private void FillDataGridView(DataSet _ds)
 		{
+			//Une recherche plus récente a été lancée depuis (celle par ID ne cherche aucun nom : "")
+			if(vFrame.tb_Nom.Text != (vNom ?? "") || vFrame.tb_Prenom.Text != (vPrenom ?? ""))
+				return;
+
 			if(vFrame.tb_Nom.Text == "" && vFrame.tb_Prenom.Text == "" && _ds.Tables[0].Rows.Count == 1)
 			{
 				vFrame.tb_Nom.Text = (string)_ds.Tables[0].Rows[0]["Nom"];

@@ -66,6 +66,11 @@ namespace PhoenixDLL.GUI.Seekers
 
         private void FillDataGridView(DataSet _ds)
         {
+            // Une recherche plus récente a été lancée depuis : la grille reste à son résultat
+            if (vDoctorSeeker.tb_Nom.Text != vNom || vDoctorSeeker.tb_Prenom.Text != vPrenom
+                || vDoctorSeeker.rb_Medic.Checked != vIsMedecin || vDoctorSeeker.rb_Homeopath.Checked != vIsHomeopathe)
+                return;
+
             try
             {
                 this.vDoctorSeeker.dgv_Results.DataSource = _ds.Tables[0];

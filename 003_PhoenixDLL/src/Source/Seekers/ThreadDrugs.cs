@@ -86,6 +86,11 @@ namespace PhoenixDLL.GUI.Seekers.Threads
 
         private void FillDataGridView(DataSet ds)
         {
+            // Une recherche plus récente a été lancée depuis : la grille reste à son résultat
+            // (par type : le type affiché ; par nom : aucun type et le nom tapé)
+            if (vFrame.lbl_Type.Text != vDrugsTypeManager.Type || (vFrame.lbl_Type.Text == "" && vFrame.tb_Nom.Text != vDrugName))
+                return;
+
             try
             {
                 vFrame.dgv_Results.DataSource = ds.Tables[0];

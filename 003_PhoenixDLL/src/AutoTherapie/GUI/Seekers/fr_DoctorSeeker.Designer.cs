@@ -10,10 +10,10 @@ namespace PhoenixDLL.GUI.Seekers
         private System.Windows.Forms.GroupBox gb_Name;
         private System.Windows.Forms.GroupBox gb_Surname;
         private System.Windows.Forms.GroupBox gb_Speciality;
-        private System.Windows.Forms.RadioButton rb_Medic;
-        private System.Windows.Forms.RadioButton rb_Homeopath;
-        private System.Windows.Forms.TextBox tb_Nom;
-        private System.Windows.Forms.TextBox tb_Prenom;
+        internal System.Windows.Forms.RadioButton rb_Medic;
+        internal System.Windows.Forms.RadioButton rb_Homeopath;
+        internal System.Windows.Forms.TextBox tb_Nom;
+        internal System.Windows.Forms.TextBox tb_Prenom;
         public System.Windows.Forms.Button btn_NoneDoctor;
 
         /// <summary>

@@ -55,9 +55,6 @@ namespace PhoenixDLL.GUI.Seekers
             }
             else
             {
-                if (th_Seeker != null)
-                    th_Seeker.Abort();
-
                 ThreadDoctor FillDatagridview = new ThreadDoctor(tb_Nom.Text, tb_Prenom.Text,
                                                                  rb_Medic.Checked, rb_Homeopath.Checked, this);
 
@@ -161,9 +158,6 @@ namespace PhoenixDLL.GUI.Seekers
             }
             else
             {
-                if (th_Seeker != null)
-                    th_Seeker.Abort();
-
                 ThreadDoctor FillDatagridview = new ThreadDoctor(tb_Nom.Text, tb_Prenom.Text,
                                                                  rb_Medic.Checked, rb_Homeopath.Checked, this);
 

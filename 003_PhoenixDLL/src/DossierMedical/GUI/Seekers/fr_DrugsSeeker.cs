@@ -16,8 +16,8 @@ namespace PhoenixDLL.GUI.Seekers
         private System.Windows.Forms.TableLayoutPanel tlp_Informations;
         private System.Windows.Forms.GroupBox gb_Nom;
         private System.Windows.Forms.Button btn_Type;
-        private System.Windows.Forms.TextBox tb_Nom;
-        private System.Windows.Forms.Label lbl_Type;
+        internal System.Windows.Forms.TextBox tb_Nom;
+        internal System.Windows.Forms.Label lbl_Type;
 		#endregion
 
 		#region Dispose
@@ -162,11 +162,6 @@ namespace PhoenixDLL.GUI.Seekers
 				}
 				else
 				{
-					if (th_Seeker != null)
-					{
-						th_Seeker.Abort();
-					}
-
 					Threads.ThreadDrugs	lThreadDrugs	= new Threads.ThreadDrugs(this);
 					lThreadDrugs.DrugsTypeManager		= lfr_Seeker.SelectedItem;
 					th_Seeker							= new Thread(new ThreadStart(lThreadDrugs.ProcessOnType));
@@ -200,11 +195,6 @@ namespace PhoenixDLL.GUI.Seekers
 			}
 			else
 			{
-				if (th_Seeker != null)
-				{
-					th_Seeker.Abort();
-				}
-
 				Threads.ThreadDrugs	lThreadDrugs	= new Threads.ThreadDrugs(this);
 				lThreadDrugs.DrugName				= tb_Nom.Text;
 				th_Seeker							= new Thread(new ThreadStart(lThreadDrugs.ProcessOnName));

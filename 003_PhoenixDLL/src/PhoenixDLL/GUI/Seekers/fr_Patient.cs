@@ -56,9 +56,6 @@ namespace PhoenixDLL.GUI.Seekers
                 }
                 else
                 {
-                    if (th_Seeker != null)
-                        th_Seeker.Abort();
-
                     ThreadPatient thPat = new ThreadPatient(tb_Name.Text, tb_Surname.Text, this);
                     th_Seeker = new Thread(thPat.ProcessOnName);
                     th_Seeker.Name = "DataBase Thread";
@@ -548,6 +545,10 @@ namespace PhoenixDLL.GUI.Seekers
         /// <param name="_ds"></param>
         private void FillDataGridView(DataSet _ds)
         {
+            // Une recherche plus récente a été lancée depuis : la grille reste à son résultat
+            if (vFrame.tb_Name.Text != vNom || vFrame.tb_Surname.Text != vPrenom)
+                return;
+
             // On le complète si onn a pas tapé
             if (vFrame.tb_Name.Text == "" && vFrame.tb_Surname.Text == ""
                 && _ds.Tables[0].Rows.Count == 1)
