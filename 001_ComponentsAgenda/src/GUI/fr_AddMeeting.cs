@@ -97,20 +97,10 @@ namespace PhoenixAgenda.GUI
                 if (!IsHandleCreated)
                     CreateHandle();
 
-                if (th_Filler != null && !th_Filler.IsAlive)
-                {
-                    ThreadHandle h = new ThreadHandle(value, this);
-                    th_Filler = new Thread(h.ProcessOnID);
-                    th_Filler.Name = "Data Base Thread";
-                    th_Filler.Start();
-                }
-                else
-                {
-                    ThreadHandle h = new ThreadHandle(value, this);
-                    th_Filler = new Thread(h.ProcessOnID);
-                    th_Filler.Name="Data Base Thread";
-                    th_Filler.Start();
-                }
+                ThreadHandle h = new ThreadHandle(value, this);
+                th_Filler = new Thread(h.ProcessOnID);
+                th_Filler.Name = "Data Base Thread";
+                th_Filler.Start();
             }
         }
 
@@ -306,20 +296,10 @@ namespace PhoenixAgenda.GUI
             if (IsTextChanged)
             {
                 tsPB_ProgressBar.Style = ProgressBarStyle.Marquee;
-                if (th_Filler != null && !th_Filler.IsAlive)
-                {
-                    ThreadHandle h = new ThreadHandle(tb_Nom.Text, tb_Prenom.Text, this);
-                    th_Filler = new Thread(h.ProcessOnName);
-                    th_Filler.Name = "DataBase Thread";
-                    th_Filler.Start();
-                }
-                else
-                {
-                    ThreadHandle h = new ThreadHandle(tb_Nom.Text, tb_Prenom.Text, this);
-                    th_Filler = new Thread(h.ProcessOnName);
-                    th_Filler.Name="DataBase Thread";
-                    th_Filler.Start();
-                }
+                ThreadHandle h = new ThreadHandle(tb_Nom.Text, tb_Prenom.Text, this);
+                th_Filler = new Thread(h.ProcessOnName);
+                th_Filler.Name = "DataBase Thread";
+                th_Filler.Start();
             }
         }
 

@@ -42,26 +42,7 @@ namespace PhoenixDLL.GUI.Seekers
         /// </summary>
         private void Event_CheckedChanged(object sender, EventArgs e)
         {
-            tsPB_ProgressBar.Style = ProgressBarStyle.Marquee;
-
-            if (th_Seeker != null && th_Seeker.IsAlive == false)
-            {
-                ThreadDoctor FillDatagridview = new ThreadDoctor(tb_Nom.Text, tb_Prenom.Text, 
-                                                                 rb_Medic.Checked, rb_Homeopath.Checked , this);
-
-                th_Seeker = new Thread(FillDatagridview.ProcessOnName);
-                th_Seeker.Name = "DataBase Thread";
-                th_Seeker.Start();
-            }
-            else
-            {
-                ThreadDoctor FillDatagridview = new ThreadDoctor(tb_Nom.Text, tb_Prenom.Text,
-                                                                 rb_Medic.Checked, rb_Homeopath.Checked, this);
-
-                th_Seeker = new Thread(FillDatagridview.ProcessOnName);
-                th_Seeker.Name = "DataBase Thread";
-                th_Seeker.Start();
-            }
+            this.RefreshDGV();
         }
 
         /// <summary>
@@ -147,24 +128,12 @@ namespace PhoenixDLL.GUI.Seekers
         {
             tsPB_ProgressBar.Style = ProgressBarStyle.Marquee;
 
-            if (th_Seeker != null && th_Seeker.IsAlive == false)
-            {
-                ThreadDoctor FillDatagridview = new ThreadDoctor(tb_Nom.Text, tb_Prenom.Text,
-                                                                 rb_Medic.Checked, rb_Homeopath.Checked, this);
+            ThreadDoctor FillDatagridview = new ThreadDoctor(tb_Nom.Text, tb_Prenom.Text,
+                                                             rb_Medic.Checked, rb_Homeopath.Checked, this);
 
-                th_Seeker = new Thread(FillDatagridview.ProcessOnName);
-                th_Seeker.Name = "DataBase Thread";
-                th_Seeker.Start();
-            }
-            else
-            {
-                ThreadDoctor FillDatagridview = new ThreadDoctor(tb_Nom.Text, tb_Prenom.Text,
-                                                                 rb_Medic.Checked, rb_Homeopath.Checked, this);
-
-                th_Seeker = new Thread(FillDatagridview.ProcessOnName);
-                th_Seeker.Name = "DataBase Thread";
-                th_Seeker.Start();
-            }
+            th_Seeker = new Thread(FillDatagridview.ProcessOnName);
+            th_Seeker.Name = "DataBase Thread";
+            th_Seeker.Start();
         }
 
         #endregion

@@ -152,22 +152,11 @@ namespace PhoenixDLL.GUI.Seekers
 				lbl_Type.Text					= lfr_Seeker.SelectedItem.Type;
 				tsPB_ProgressBar.Style			= ProgressBarStyle.Marquee;
 
-				if(th_Seeker != null && !th_Seeker.IsAlive)
-				{
-					Threads.ThreadDrugs	lThreadDrugs	= new Threads.ThreadDrugs(this);
-					lThreadDrugs.DrugsTypeManager		= lfr_Seeker.SelectedItem;
-					th_Seeker							= new Thread(new ThreadStart(lThreadDrugs.ProcessOnType));
-					th_Seeker.Name						= "DataBase Thread";
-					th_Seeker.Start();
-				}
-				else
-				{
-					Threads.ThreadDrugs	lThreadDrugs	= new Threads.ThreadDrugs(this);
-					lThreadDrugs.DrugsTypeManager		= lfr_Seeker.SelectedItem;
-					th_Seeker							= new Thread(new ThreadStart(lThreadDrugs.ProcessOnType));
-					th_Seeker.Name						= "DataBase Thread";
-					th_Seeker.Start();
-				}
+				Threads.ThreadDrugs	lThreadDrugs	= new Threads.ThreadDrugs(this);
+				lThreadDrugs.DrugsTypeManager		= lfr_Seeker.SelectedItem;
+				th_Seeker							= new Thread(new ThreadStart(lThreadDrugs.ProcessOnType));
+				th_Seeker.Name						= "DataBase Thread";
+				th_Seeker.Start();
 			}
 		}
 		
@@ -185,22 +174,11 @@ namespace PhoenixDLL.GUI.Seekers
 			tsPB_ProgressBar.Style	= ProgressBarStyle.Marquee;
 			lbl_Type.Text			= "";
 
-			if(th_Seeker != null && !th_Seeker.IsAlive)
-			{
-				Threads.ThreadDrugs	lThreadDrugs	= new Threads.ThreadDrugs(this);
-				lThreadDrugs.DrugName				= tb_Nom.Text;
-				th_Seeker							= new Thread(new ThreadStart(lThreadDrugs.ProcessOnName));
-				th_Seeker.Name						= "DataBase Thread";
-				th_Seeker.Start();
-			}
-			else
-			{
-				Threads.ThreadDrugs	lThreadDrugs	= new Threads.ThreadDrugs(this);
-				lThreadDrugs.DrugName				= tb_Nom.Text;
-				th_Seeker							= new Thread(new ThreadStart(lThreadDrugs.ProcessOnName));
-				th_Seeker.Name						= "DataBase Thread";
-				th_Seeker.Start();
-			}
+			Threads.ThreadDrugs	lThreadDrugs	= new Threads.ThreadDrugs(this);
+			lThreadDrugs.DrugName				= tb_Nom.Text;
+			th_Seeker							= new Thread(new ThreadStart(lThreadDrugs.ProcessOnName));
+			th_Seeker.Name						= "DataBase Thread";
+			th_Seeker.Start();
 		}
 
 		protected override void ExecuteDoubleClick()

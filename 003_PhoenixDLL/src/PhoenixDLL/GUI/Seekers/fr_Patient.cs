@@ -47,20 +47,10 @@ namespace PhoenixDLL.GUI.Seekers
             try
             {
                 tsPB_ProgressBar.Style = ProgressBarStyle.Marquee;
-                if (th_Seeker != null && ! th_Seeker.IsAlive)
-                {
-                    ThreadPatient thPat = new ThreadPatient(tb_Name.Text, tb_Surname.Text, this);
-                    th_Seeker = new Thread(thPat.ProcessOnName);
-                    th_Seeker.Name = "DataBase Thread";
-                    th_Seeker.Start();
-                }
-                else
-                {
-                    ThreadPatient thPat = new ThreadPatient(tb_Name.Text, tb_Surname.Text, this);
-                    th_Seeker = new Thread(thPat.ProcessOnName);
-                    th_Seeker.Name = "DataBase Thread";
-                    th_Seeker.Start();
-                }
+                ThreadPatient thPat = new ThreadPatient(tb_Name.Text, tb_Surname.Text, this);
+                th_Seeker = new Thread(thPat.ProcessOnName);
+                th_Seeker.Name = "DataBase Thread";
+                th_Seeker.Start();
             }
             catch (Exception ex)
             {
