@@ -71,7 +71,7 @@ namespace Utils.DataBase
 			try
 			{
 				vSqlQuery = _SqlQuery;
-				if (_IsManagedConnection) oConn = new OleDbConnection(vFullString);
+				if (_IsManagedConnection) { Close(); oConn = new OleDbConnection(vFullString); }
 				oCom = new OleDbCommand(vSqlQuery, oConn);
 				oCom.CommandType = CommandType.Text;
 				oDa = new OleDbDataAdapter(oCom);
@@ -122,12 +122,11 @@ namespace Utils.DataBase
 			try
 			{
 				vSqlQuery = _SqlQuery;
-				if (_IsManagedConnection) oConn = new OleDbConnection(vFullString);
+				if (_IsManagedConnection) { Close(); oConn = new OleDbConnection(vFullString); }
 				oCom = new OleDbCommand(vSqlQuery, oConn);
 				oCom.CommandType = CommandType.Text;
 				if (_IsManagedConnection) oConn.Open();
 				object vRetour = oCom.ExecuteScalar();
-				if (_IsManagedConnection) oConn.Close();
 				return vRetour;
 			}
 			catch (OleDbException)
@@ -137,6 +136,10 @@ namespace Utils.DataBase
 			catch (InvalidOperationException)
 			{
 				throw;
+			}
+			finally
+			{
+				if (_IsManagedConnection) oConn.Close();
 			}
 		}
 		/// <summary>
@@ -171,12 +174,11 @@ namespace Utils.DataBase
 			try
 			{
 				vSqlQuery = _SqlQuery;
-				if (_IsManagedConnection) oConn = new OleDbConnection(vFullString);
+				if (_IsManagedConnection) { Close(); oConn = new OleDbConnection(vFullString); }
 				oCom = new OleDbCommand(vSqlQuery, oConn);
 				oCom.CommandType = CommandType.Text;
 				if (_IsManagedConnection) oConn.Open();
 				int vNbLine = oCom.ExecuteNonQuery();
-				if (_IsManagedConnection) oConn.Close();
 				return vNbLine;
 			}
 			catch (OleDbException)
@@ -186,6 +188,10 @@ namespace Utils.DataBase
 			catch (InvalidOperationException)
 			{
 				throw;
+			}
+			finally
+			{
+				if (_IsManagedConnection) oConn.Close();
 			}
 		}
 
@@ -221,7 +227,7 @@ namespace Utils.DataBase
 			try
 			{
 				vSqlQuery = _ProcedureName;
-				if (_IsManagedConnection) oConn = new OleDbConnection(vFullString);
+				if (_IsManagedConnection) { Close(); oConn = new OleDbConnection(vFullString); }
 				oCom = new OleDbCommand(vSqlQuery, oConn);
 				oCom.CommandType = CommandType.StoredProcedure;
 				vIsPreparedProcedure = true;
@@ -256,7 +262,7 @@ namespace Utils.DataBase
 				throw new ProcedureNonPreparedException();
 			try
 			{
-				if (vIsManagedPrepared) oDa = new OleDbDataAdapter(oCom);
+				oDa = new OleDbDataAdapter(oCom);
 				int vNbLine = oDa.Fill(_ds);
 				oCom.Parameters.Clear();
 				return vNbLine;
@@ -283,7 +289,6 @@ namespace Utils.DataBase
 			{
 				if (vIsManagedPrepared) oConn.Open();
 				object vRetour = oCom.ExecuteScalar();
-				if (vIsManagedPrepared) oConn.Close();
 				oCom.Parameters.Clear();
 				return vRetour;
 			}
@@ -294,6 +299,10 @@ namespace Utils.DataBase
 			catch (InvalidOperationException)
 			{
 				throw;
+			}
+			finally
+			{
+				if (vIsManagedPrepared) oConn.Close();
 			}
 		}
 
@@ -309,7 +318,6 @@ namespace Utils.DataBase
 			{
 				if (vIsManagedPrepared) oConn.Open();
 				int vNbLine = oCom.ExecuteNonQuery();
-				if (vIsManagedPrepared) oConn.Close();
 				oCom.Parameters.Clear();
 				return vNbLine;
 			}
@@ -320,6 +328,10 @@ namespace Utils.DataBase
 			catch (InvalidOperationException)
 			{
 				throw;
+			}
+			finally
+			{
+				if (vIsManagedPrepared) oConn.Close();
 			}
 		}
 
@@ -337,7 +349,6 @@ namespace Utils.DataBase
 				if (vIsManagedPrepared) oConn.Open();
 				int vNbLine = oCom.ExecuteNonQuery();
 				_LastID = this.LastID();
-				if (vIsManagedPrepared) oConn.Close();
 				oCom.Parameters.Clear();
 				return vNbLine;
 			}
@@ -348,6 +359,10 @@ namespace Utils.DataBase
 			catch (InvalidOperationException)
 			{
 				throw;
+			}
+			finally
+			{
+				if (vIsManagedPrepared) oConn.Close();
 			}
 		}
 		#endregion
@@ -363,6 +378,7 @@ namespace Utils.DataBase
 			{
 				try
 				{
+					Close();
 					oConn = new OleDbConnection(vFullString);
 					oConn.Open();
 					return true;

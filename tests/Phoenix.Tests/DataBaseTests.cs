@@ -76,6 +76,22 @@ namespace Phoenix.Tests
         }
 
         [Fact]
+        public void AProcedurePreparedOnTheCallersConnectionFillsItsDataSet()
+        {
+            AddPatient("DUPONT", "F", new DateTime(1950, 6, 1));
+
+            // Comme l'ajout des photos : la connexion ouverte par l'appelant sert à la requête enregistrée
+            DataSet ds = new DataSet();
+            sql.Open();
+            sql.PrepareProcedure("SELECT_Patient", false);
+            sql.Parameters.Add("[_Nom]", OleDbType.VarChar).Value = "dup%";
+            sql.Parameters.Add("[_Prenom]", OleDbType.VarChar).Value = "%";
+            Assert.Equal(1, sql.ExecuteSqlProcedure(ref ds));
+            Assert.Equal("DUPONT", ds.Tables[0].Rows[0]["Nom"]);
+            sql.Close();
+        }
+
+        [Fact]
         public void TextQueriesUnderstandJetSyntax()
         {
             int martin = AddPatient("MARTIN", "M", new DateTime(1920, 1, 1));
@@ -108,7 +124,11 @@ namespace Phoenix.Tests
         [Fact]
         public void EngineErrorsComeAsOleDbException()
         {
+            // Une méthode qui gère sa connexion la referme aussi sur une erreur
             Assert.Throws<OleDbException>(() => sql.ExecuteScalar("SELEC COUNT(*) FROM Patient"));
+            Assert.Equal(ConnectionState.Closed, sql.ConnectionState);
+            Assert.Throws<OleDbException>(() => sql.ExecuteNonQuery("DELETE * FROM Absente"));
+            Assert.Equal(ConnectionState.Closed, sql.ConnectionState);
 
             // fr_DrugsSeeker, Pega : un type utilisé par un médicament ne se supprime pas
             sql.PrepareProcedure("INSERT_TypeMedic");
@@ -125,6 +145,14 @@ namespace Phoenix.Tests
             sql.Parameters.Add("[_ID]", OleDbType.Integer).Value = type;
             OleDbException error = Assert.Throws<OleDbException>(() => sql.ExecuteNonQueryProcedure());
             Assert.Contains("FOREIGN KEY", error.Message);
+            Assert.Equal(ConnectionState.Closed, sql.ConnectionState);
+            sql.PrepareProcedure("INSERT_Medicament");
+            sql.Parameters.Add("[_IDType]", OleDbType.Integer).Value = -1;
+            Assert.Throws<OleDbException>(() => sql.ExecuteNonQueryProcedure(ref type));
+            Assert.Equal(ConnectionState.Closed, sql.ConnectionState);
+            sql.PrepareProcedure("STAT_Absente");
+            Assert.Throws<OleDbException>(() => sql.ExecuteScalarProcedure());
+            Assert.Equal(ConnectionState.Closed, sql.ConnectionState);
 
             Assert.Throws<OleDbException>(() => new OleDbSql("/nulle/part/GestionPatient.mdb").ExecuteScalar("SELECT COUNT(*) FROM Honoraire"));
         }
