@@ -1,5 +1,8 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
+using ImageProcessing;
 using Utils.Log;
 using Utils.Misc;
 using Xunit;
@@ -29,6 +32,44 @@ namespace Phoenix.Tests
             var back = (System.Collections.Generic.List<string>)new Serializer(path).Deserialize();
             Assert.Equal(new[] { "Phoenix", "Agenda" }, back);
             File.Delete(path);
+        }
+
+        // Une image 24 bits de 5 x 5 pixels : la couleur de chaque pixel selon sa colonne et sa ligne
+        private static Bitmap Picture(Func<int, int, Color> _Color)
+        {
+            Bitmap picture = new Bitmap(5, 5, PixelFormat.Format24bppRgb);
+            for (int y = 0; y < 5; y++)
+                for (int x = 0; x < 5; x++)
+                    picture.SetPixel(x, y, _Color(x, y));
+            return picture;
+        }
+
+        [Fact]
+        public void PrewittFilterGivesTheGradientOfEveryInnerPixel()
+        {
+            ImageProcessor processor = new ImageProcessor(Picture((x, y) => Color.FromArgb(20 * x, 20 * x, 20 * x)));
+            processor.Start();
+            processor.PrewittFilter();
+            processor.End();
+
+            // Droite moins gauche, sur trois lignes : 3 x 40
+            for (int y = 1; y < 4; y++)
+                for (int x = 1; x < 4; x++)
+                    Assert.Equal(Color.FromArgb(120, 120, 120).ToArgb(), processor.Bitmap.GetPixel(x, y).ToArgb());
+        }
+
+        [Fact]
+        public void MedianFilterRemovesAnIsolatedPoint()
+        {
+            ImageProcessor processor = new ImageProcessor(Picture((x, y) => x == 2 && y == 2 ? Color.Black : Color.White));
+            processor.Start();
+#pragma warning disable 618
+            processor.MedianFilter();
+#pragma warning restore 618
+            processor.End();
+
+            // Le filtre ne traite que le premier octet (le bleu) des pixels
+            Assert.Equal(255, processor.Bitmap.GetPixel(2, 2).B);
         }
     }
 }

@@ -120,24 +120,25 @@ namespace ImageProcessing
 			// ACCESS PIXEL-TO-PIXEL
 			byte* ptr = (byte*)(void*)Scan0;
 			int nOffset = vBitmapData.Stride - vBitmapData.Width*3;
+			int nStride = vBitmapData.Stride;
 			int[] vTmp = new int[9];
 
-			// SET THE PIXELS' INFLUENCE TAKEN INTO ACCOUNT TO 3X3 SQUARE
-			ptr -= nOffset-3;
+			// SET THE PIXELS' INFLUENCE TAKEN INTO ACCOUNT TO 3X3 SQUARE (FROM THE SECOND PIXEL OF THE SECOND LINE)
+			ptr += nStride+3;
 
-			for(int y=0; y<vBitmapData.Height; y++)
+			for(int y=0; y<vBitmapData.Height-2; y++)
 			{
-				for(int x=0; x<vBitmapData.Width; x++)
+				for(int x=0; x<vBitmapData.Width-2; x++)
 				{
-					vTmp[0]= *(ptr-(nOffset-3));
-					vTmp[1]= *(ptr-nOffset);
-					vTmp[2]= *(ptr-(nOffset+3));
+					vTmp[0]= *(ptr-(nStride-3));
+					vTmp[1]= *(ptr-nStride);
+					vTmp[2]= *(ptr-(nStride+3));
 					vTmp[3]= *(ptr-3);
 					vTmp[4]= *ptr;
 					vTmp[5]= *(ptr+3);
-					vTmp[6]= *(ptr+nOffset-3);
-					vTmp[7]= *(ptr+nOffset);
-					vTmp[8]= *(ptr+nOffset+3);
+					vTmp[6]= *(ptr+nStride-3);
+					vTmp[7]= *(ptr+nStride);
+					vTmp[8]= *(ptr+nStride+3);
 
 					// SORT OF THE "TMP" TABLE TO FIND THE MIDDLE VALUE (MEDIAN)
 					int tmp;
@@ -145,7 +146,7 @@ namespace ImageProcessing
 					{
 						for (int j=0; j<i; ++j) 
 						{
-							if (vTmp[i]<vTmp[j+1]) 
+							if (vTmp[j]>vTmp[j+1]) 
 							{
 								tmp = vTmp[j];
 								vTmp[j] = vTmp[j+1];
@@ -160,7 +161,7 @@ namespace ImageProcessing
 
 					ptr+=3; // MOVE ON THE NEXT PIXEL
 				}
-				ptr+=nOffset; // MOVE ON THE NEXT LINE
+				ptr+=nOffset+6; // MOVE ON THE NEXT LINE (PAST THE LAST PIXEL AND THE FIRST ONE OF THE NEXT LINE)
 			}
 		}
 		/// <summary>
@@ -237,8 +238,9 @@ namespace ImageProcessing
 
 
 			// SEE IF THE TWO MATRIXS ARE OF THE SAME SIZE
-			if (oBitmapData.Width*oBitmapData.Height != vBitmapData.Width*vBitmapData.Height || vBitmapData.PixelFormat != _PixelFormat)
+			if (oBitmapData.Width != vBitmapData.Width || oBitmapData.Height != vBitmapData.Height || vBitmapData.PixelFormat != _PixelFormat)
 			{
+				_ToCompare.UnlockBits(oBitmapData);
 				throw new FormatBitmapException("The two images to compare are different");
 			}
 
@@ -352,10 +354,11 @@ namespace ImageProcessing
 					ptr+=3; // MOVE ON THE NEXT PIXEL
 					scan+=3; // MOVE ON THE NEXT PIXEL TO GET THE VALUE TO COMPUTE
 				}
-				ptr+=nOffset; // MOVE ON THE NEXT LINE A
-				scan+=nOffset; // MOVE ON THE NEXT LINE WHERE THE PIXELS ARE TAKEN TO BE COMPUTED
+				ptr+=nOffset+6; // MOVE ON THE NEXT LINE A (PAST THE 2 PIXELS OUT OF THE LOOP)
+				scan+=nOffset+6; // MOVE ON THE NEXT LINE WHERE THE PIXELS ARE TAKEN TO BE COMPUTED
 			}
 			oBitmap.UnlockBits(oBitmapData);
+			oBitmap.Dispose();
 		}
 		/// <summary>
 		/// Retourne, pour chaque couleur primaire, le nombre de pixels par valeur
