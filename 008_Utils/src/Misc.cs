@@ -63,9 +63,9 @@ namespace Utils.Misc
 		{
 			get
 			{
-				string returnValue = CommandLine;
-				returnValue = returnValue.Remove(returnValue.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
-				returnValue = returnValue.Trim("\"".ToCharArray());
+				// Le dossier du programme (la ligne de commande peut porter des arguments, ou le seul nom du programme)
+				string returnValue = System.AppDomain.CurrentDomain.BaseDirectory;
+				returnValue = returnValue.TrimEnd(System.IO.Path.DirectorySeparatorChar);
 				return returnValue;
 			}
 		}

@@ -111,9 +111,8 @@ namespace Utils.Log
 			#region Ecriture
 			try
 			{
-				StreamWriter oLog = vFileToLog.AppendText();
-				oLog.WriteLine(vMessageALog);
-				oLog.Close();
+				using (StreamWriter oLog = vFileToLog.AppendText())
+					oLog.WriteLine(vMessageALog);
 			}
 			catch (ThreadStateException terr)
 			{
@@ -147,6 +146,8 @@ namespace Utils.Log
 				if(Directory.GetFiles(LogPath).Length != 0)
 				{
 					string[] files = Directory.GetFiles(LogPath);
+					// Dans l'ordre de leur numéro (Log.wlg, Log_1.wlg, ..., Log_9.wlg, Log_10.wlg) : le dernier est le fichier courant
+					Array.Sort(files, (a, b) => a.Length != b.Length ? a.Length - b.Length : string.CompareOrdinal(a, b));
 					FileInfo file = new FileInfo(files[files.Length - 1]);
 					if(file.Length > 250000)
 					{
@@ -194,10 +195,7 @@ namespace Utils.Log
 		{
 			get
 			{
-				string returnValue = CommandLine;
-				returnValue = returnValue.Remove(returnValue.LastIndexOf(Path.DirectorySeparatorChar));
-				returnValue = returnValue.Trim("\"".ToCharArray());
-				return returnValue;
+				return ApplicationPath.CommandPath;
 			}
 		}
 

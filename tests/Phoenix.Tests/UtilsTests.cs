@@ -19,8 +19,27 @@ namespace Phoenix.Tests
 
             string dir = Path.GetFullPath(Path.Combine(ApplicationPath.CommandPath, "Log"));
             Assert.Equal(dir, Path.GetDirectoryName(Log.Instance.FileToLog));
+            // Le dossier du programme : celui de ses assemblies (sous le lanceur des tests, la ligne de commande est celle de testhost)
+            Assert.True(File.Exists(Path.Combine(ApplicationPath.CommandPath, "Utils.dll")));
             string line = Array.Find(File.ReadAllLines(Log.Instance.FileToLog), l => l.Contains(marker));
             Assert.Contains("|Critical   |UtilsTests", line);
+        }
+
+        [Fact]
+        public void LogWritesInItsLastFilePastTheTenth()
+        {
+            string dir = Path.GetDirectoryName(Log.Instance.FileToLog);
+            Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
+            // Log.wlg, Log_1.wlg, ..., Log_9.wlg sont pleins ; Log_10.wlg est le fichier courant
+            for (int i = 0; i <= 10; i++)
+                using (FileStream file = File.Create(Path.Combine(dir, i == 0 ? "Log.wlg" : "Log_" + i + ".wlg")))
+                    file.SetLength(i < 10 ? 250001 : 0);
+
+            Log.Instance.Write("marqueur", "UtilsTests", LogType.Information);
+            Assert.Equal(Path.Combine(dir, "Log_10.wlg"), Log.Instance.FileToLog);
+            Assert.Equal(11, Directory.GetFiles(dir).Length);
+            Directory.Delete(dir, true);
         }
 
         [Fact]
@@ -32,6 +51,13 @@ namespace Phoenix.Tests
             var back = (System.Collections.Generic.List<string>)new Serializer(path).Deserialize();
             Assert.Equal(new[] { "Phoenix", "Agenda" }, back);
             File.Delete(path);
+        }
+
+        [Fact]
+        public void SerializerTellsWhenTheFileCannotBeWritten()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "Options.srz");
+            Assert.Throws<DirectoryNotFoundException>(() => new Serializer(path).Serialize(new System.Collections.Generic.List<string> { "Phoenix" }));
         }
 
         // Une image 24 bits de 5 x 5 pixels : la couleur de chaque pixel selon sa colonne et sa ligne

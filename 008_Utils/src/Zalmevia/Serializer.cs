@@ -42,14 +42,17 @@ namespace Utils.Misc
             catch (SerializationException serializeError)
             {
                 Log.Log.Instance.Write(serializeError.Message, "Serializer.Serialize", LogType.Erreur);
+                throw;
             }
             catch (ArgumentNullException argumentNullError)
             {
                 Log.Log.Instance.Write(argumentNullError.Message, "Serializer.Serialize", LogType.Erreur);
+                throw;
             }
             catch (Exception error)
             {
                 Log.Log.Instance.Write(error.Message, "Serializer.Serialize", LogType.Erreur);
+                throw;
             }
 		}
 
@@ -80,10 +83,8 @@ namespace Utils.Misc
             {
                 BinaryFormatter serializer = new BinaryFormatter();
                 serializer.SurrogateSelector = new EmptySurrogate();
-                FileStream stream = new FileStream(_FilePath, FileMode.Open, FileAccess.Read);
-                object deserializedObject = serializer.Deserialize(stream);
-                stream.Close();
-                return deserializedObject;
+                using (FileStream stream = new FileStream(_FilePath, FileMode.Open, FileAccess.Read))
+                    return serializer.Deserialize(stream);
             }
             catch (FileNotFoundException)
             {
