@@ -29,22 +29,24 @@ namespace Utils.Misc
 				mySmtpClient.Credentials= new NetworkCredential(vAddress, vPassword);
 				mySmtpClient.Port= vPort;
 				mySmtpClient.Host= vSMTPServer;
-				mySmtpClient.EnableSsl= false;
+				mySmtpClient.EnableSsl= true;
 
 				MailMessage myMail = new MailMessage();
 
 				//set the addresses
-				myMail.From = new MailAddress(vAddress, subject, System.Text.Encoding.UTF8);
+				myMail.From = new MailAddress(vAddress);
 				myMail.To.Add(to);
 				
 				//set the content
-				myMail.Subject = "Error Reporting";
+				myMail.Subject = subject;
 				myMail.Body = message;
 				myMail.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
 				myMail.ReplyTo = new MailAddress(vAddress);
 
 				//send the message
 				mySmtpClient.Send(myMail);
+				myMail.Dispose();
+				mySmtpClient.Dispose();
 			}
 			catch(Exception err)
 			{

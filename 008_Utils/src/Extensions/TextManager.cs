@@ -44,6 +44,7 @@ namespace Utils.Misc
 
 		public static string FirstUpper(string _value)
 		{
+			if (_value.Length == 0) return _value;
 			string toCheck = _value.Substring(0, 1);
 			return toCheck.ToUpper() + _value.Remove(0, 1);
 		}
