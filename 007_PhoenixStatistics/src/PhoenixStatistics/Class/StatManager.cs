@@ -58,6 +58,7 @@ namespace PhoenixStatistics.Class
             }
             catch (Exception)
             {
+                SqlManager.Close();
                 throw;
             }
         }

@@ -59,6 +59,7 @@ namespace PhoenixStatistics.GUI
             f.Size = new Size(f.Size.Width, 600);
 
             DialogResult result = f.ShowDialog();
+            f.Dispose();
 
             if (result == DialogResult.OK)
             {

@@ -122,7 +122,7 @@ namespace PhoenixStatistics.GUI
                                   Color.Teal,
                                   Color.Thistle,
                                   Color.Tomato,
-                                  Color.Transparent,
+                                  Color.Violet,
                                   Color.Turquoise };
             double[] _Result;
             for (int i = 0; i < 12; i++)
