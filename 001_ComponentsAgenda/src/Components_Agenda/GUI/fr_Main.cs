@@ -207,6 +207,7 @@ namespace PhoenixAgenda.GUI
         {
             PhoenixDLL.GUI.fr_Options frm = new PhoenixDLL.GUI.fr_Options();
             DialogResult res = frm.ShowDialog();
+            frm.Dispose();
             if (res == DialogResult.OK)
             {
                 // Re-dessiner les composants avec les nouvelles options
@@ -217,7 +218,8 @@ namespace PhoenixAgenda.GUI
                 this.da_Day.FirstHourToDisplay = Options.Instance.FirstHourToDisplayDateTime;
 
                 // Déclenchement de l'évément Paint
-                this.OnPaint(new PaintEventArgs(this.da_Day.CreateGraphics(), new Rectangle(this.da_Day.Location, this.da_Day.Size)));
+                using (Graphics g = this.da_Day.CreateGraphics())
+                    this.OnPaint(new PaintEventArgs(g, new Rectangle(this.da_Day.Location, this.da_Day.Size)));
             }
         }
 
@@ -228,6 +230,7 @@ namespace PhoenixAgenda.GUI
         {
             fr_About frm = new fr_About();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>
@@ -239,11 +242,16 @@ namespace PhoenixAgenda.GUI
             frm.Text = "Recherche du patient...";
             DialogResult res = frm.ShowDialog();
             if (res != DialogResult.OK)
+            {
+                frm.Dispose();
                 return;
+            }
 
             PhoenixDLL.GUI.fr_MeetingsViewer frm2 = new PhoenixDLL.GUI.fr_MeetingsViewer();
             frm2.PatientManager = frm.SelectedItem;
+            frm.Dispose();
             frm2.ShowDialog();
+            frm2.Dispose();
         }
 
 
@@ -315,6 +323,7 @@ namespace PhoenixAgenda.GUI
 
             // Annulation? Changements?
             DialogResult res = frm.ShowDialog();
+            frm.Dispose();
             if (res == DialogResult.OK)
                 // Ajouter le rendez-vous à la liste
                 da_Day.MeetingList = this.ma_Month.MeetingList;
@@ -346,6 +355,7 @@ namespace PhoenixAgenda.GUI
 
                 // Annulation? Changements?
                 DialogResult resBoite = frm.ShowDialog();
+                frm.Dispose();
                 if (resBoite == DialogResult.OK)
                     // Ajouter le rendez-vous à la liste
                     da_Day.MeetingList = this.ma_Month.MeetingList;

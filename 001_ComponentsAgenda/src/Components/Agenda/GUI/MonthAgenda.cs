@@ -320,6 +320,7 @@ namespace Components.Agenda.GUI
                     g.FillRectangle(back, day);
                     g.DrawString(vDayNames[i], vHeaderDayTextFont, text, day, centered);
                 }
+            centered.Dispose();
 
             // Rendez-vous des six semaines, dans l'ordre des heures
             List<MeetingRow> meetings = vMeetingList == null ? new List<MeetingRow>()
