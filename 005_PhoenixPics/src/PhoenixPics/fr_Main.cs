@@ -114,13 +114,15 @@ namespace PhoenixPics.GUI
                         SqlManager.Parameters.Add( "[_ID]", OleDbType.Integer ).Value = pat.IDPatient;
                         tspb_ProgressBar.PerformStep();
 
-                        Image NewPic = new Bitmap( NomPhoto );
-                        NewPic = new Bitmap( NewPic, new Size( NewPic.Width / 3, NewPic.Height / 3 ) );
+                        Image NewPic;
+                        using ( Image SourcePic = new Bitmap( NomPhoto ) )
+                            NewPic = new Bitmap( SourcePic, new Size( SourcePic.Width / 3, SourcePic.Height / 3 ) );
                         NewPic.Save( MsTempo, ImageFormat.Jpeg );
                         SqlManager.Parameters.Add( "[_Pic]", OleDbType.Binary ).Value = MsTempo.ToArray();
                         tspb_ProgressBar.PerformStep();
 
-                        NewPic = new Bitmap( NewPic, new Size( 100, 100 ) );
+                        using ( Image ReducedPic = NewPic )
+                            NewPic = new Bitmap( ReducedPic, new Size( 100, 100 ) );
                         MsTempo = new MemoryStream();
                         NewPic.Save( MsTempo, ImageFormat.Jpeg );
                         SqlManager.Parameters.Add( "[_Thumb]", OleDbType.Binary ).Value = MsTempo.ToArray();
@@ -172,7 +174,12 @@ namespace PhoenixPics.GUI
             SqlManager.ExecuteSql( "SELECT * FROM PHOTO WHERE id_Photo = " + pos, ref vDataSet );
             Bitmap img = new Bitmap( new MemoryStream( (byte[])vDataSet.Tables[0].Rows[0]["BinPic"] ) );
             string rmq = (string)vDataSet.Tables[0].Rows[0]["Remarques"];
+            Image OldImg = pb_Picture.Image;
             pb_Picture.Image = img;
+            if ( OldImg != null )
+            {
+                OldImg.Dispose();
+            }
             tb_Remarks.Text = rmq;
             btn_Del.Enabled = btn_Modify.Enabled = true;
         }
