@@ -87,5 +87,34 @@ namespace Phoenix.Tests
             Assert.True(vMain.Visible);
             File.Delete(other);
         }
+
+        [Fact]
+        public void CancellingTheOverdueBackupStillStartsTheSuite()
+        {
+            // Le démarrage de Program.Main, la dernière sauvegarde vieille de 40 jours : Oui, puis Annuler dans la fenêtre d'enregistrement
+            Options.Instance.IsFirstInstance = false;
+            Options.Instance.AutomaticDBSave = true;
+            Options.Instance.LastDBSave = DateTime.Today.AddDays(-40);
+            Answer(DialogResult.Yes);
+            Answer("DialogForm", f => { f.DialogResult = DialogResult.Cancel; return true; }); // la fenêtre de SaveFileDialog sous Mono
+            bool started = false;
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                    if (form is fr_Main && form != vMain && form.Visible)
+                    {
+                        started = true;
+                        form.Close();
+                        break;
+                    }
+            };
+            timer.Start();
+            typeof(fr_Main).Assembly.EntryPoint.Invoke(null, null);
+            timer.Dispose();
+
+            Assert.True(started, "Phoenix s'est fermé au lieu de passer la sauvegarde");
+        }
     }
 }

@@ -41,16 +41,16 @@ namespace PhoenixCommander
                             sfd.FileName = "" + t.Year + "-" + t.Month + "-" + t.Day + "-GestionPatient.mdb";
 
                             dr = sfd.ShowDialog();
-                            if (dr != DialogResult.OK)
-                                return;
-
-                            string str;
-                            str = sfd.FileName;
-                            if (!str.EndsWith(".mdb"))
-                                str += ".mdb";
-                            FileInfo fi = new FileInfo(Options.Instance.Path);
-                            fi.CopyTo(str, true);
-                            Options.Instance.LastDBSave = DateTime.Today;
+                            if (dr == DialogResult.OK)
+                            {
+                                string str;
+                                str = sfd.FileName;
+                                if (!str.EndsWith(".mdb"))
+                                    str += ".mdb";
+                                FileInfo fi = new FileInfo(Options.Instance.Path);
+                                fi.CopyTo(str, true);
+                                Options.Instance.LastDBSave = DateTime.Today;
+                            }
 
                         } else if (dr == DialogResult.No)
                         {

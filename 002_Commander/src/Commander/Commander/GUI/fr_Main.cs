@@ -145,6 +145,7 @@ namespace PhoenixCommander.GUI
 		{
 			PhoenixDLL.GUI.fr_Options frm = new PhoenixDLL.GUI.fr_Options();
 			frm.ShowDialog();
+			frm.Dispose();
 		}
 
 		private void Click_Quit(object sender, EventArgs e)
