@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -30,10 +31,10 @@ namespace Phoenix.Tests
             return new OleDbSql(vDataBase).ExecuteScalar(_Sql);
         }
 
-        private int Patient(string _Nom, int _Dette, int _Honoraire)
+        private int Patient(string _Nom, float _Dette, int _Honoraire)
         {
             new OleDbSql(vDataBase).ExecuteNonQuery("INSERT INTO Patient (Nom, Prenom, DateNaissance, Prem_Consult, Dette_Patient, Honoraire) VALUES (\""
-                + _Nom + "\", \"Marie\", \"1970-05-12 00:00:00\", \"2020-01-01 00:00:00\", " + _Dette + ", " + _Honoraire + ")");
+                + _Nom + "\", \"Marie\", \"1970-05-12 00:00:00\", \"2020-01-01 00:00:00\", " + _Dette.ToString(CultureInfo.InvariantCulture) + ", " + _Honoraire + ")");
             return (int)Scalar("SELECT MAX(id_Patient) FROM Patient");
         }
 
@@ -80,7 +81,7 @@ namespace Phoenix.Tests
         public void TodaysOutcomeLowersTheDebtBySumPaidAndSetsTheFlags()
         {
             int dupont = Patient("DUPONT", 120, 50);
-            int martin = Patient("MARTIN", 100, 40);
+            int martin = Patient("MARTIN", 100.5f, 40);
             int first = Meeting(dupont, DateTime.Today.AddHours(9), false, false);
             int second = Meeting(martin, DateTime.Today.AddHours(11), false, false);
             fr_Main main = new fr_Main();
@@ -88,6 +89,9 @@ namespace Phoenix.Tests
 
             DoubleClick(main, "dgv_Today", "EventDoubleClick_DGV_Today", 0);
             Assert.Equal("Dette: 120 € Hon: 50€", Get<Label>(main, "lbl_Sur").Text);
+            // Une autre ligne sélectionnée avant OK : le rendez-vous double-cliqué reste celui qui est mis à jour
+            Get<DataGridView>(main, "dgv_Today").ClearSelection();
+            Get<DataGridView>(main, "dgv_Today").Rows[1].Selected = true;
             Get<RadioButton>(main, "rb_Came_Yes").Checked = true;
             Get<RadioButton>(main, "rb_Payed_Yes").Checked = true;
             Get<TextBox>(main, "tb_APayer").Text = "50";
@@ -101,12 +105,12 @@ namespace Phoenix.Tests
             Assert.Equal("Dette: 70€  Hon: 50€", Get<Label>(main, "lbl_Sur").Text);
             Assert.True(Get<Label>(main, "lbl_Sur").Top >= 0, "la dette et l'honoraire restent dans leur cadre");
 
-            // Le rendez-vous suivant, venu mais non payé, ne reprend pas la somme du précédent
+            // Le rendez-vous suivant, venu mais non payé, ne reprend pas la somme du précédent ni ne perd les centimes de la dette
             DoubleClick(main, "dgv_Today", "EventDoubleClick_DGV_Today", 1);
             Get<RadioButton>(main, "rb_Came_Yes").Checked = true;
             Answer(DialogResult.OK);
             Get<Button>(main, "btn_OK").PerformClick();
-            Assert.Equal(100f, Scalar("SELECT Dette_Patient FROM Patient WHERE id_Patient = " + martin));
+            Assert.Equal(100.5f, Scalar("SELECT Dette_Patient FROM Patient WHERE id_Patient = " + martin));
             Assert.Equal(true, Scalar("SELECT came_to_rdv FROM RendezVous WHERE id_rdv = " + second));
             Assert.Equal(false, Scalar("SELECT a_paye FROM RendezVous WHERE id_rdv = " + second));
             main.Dispose();
@@ -136,7 +140,7 @@ namespace Phoenix.Tests
         public void PaymentOnADebtLowersIt()
         {
             Patient("MARTIN", 0, 40);
-            int dupont = Patient("DUPONT", 120, 50);
+            int dupont = Patient("DUPONT", 120.5f, 50);
             fr_Main main = new fr_Main();
             main.Show();
             Get<TabControl>(main, "tc_General").SelectedTab = Get<TabPage>(main, "tp_Endettes");
@@ -147,8 +151,8 @@ namespace Phoenix.Tests
             Get<TextBox>(main, "tb_DebtPayed").Text = "30";
             Get<Button>(main, "btn_Pay").PerformClick();
 
-            Assert.Equal(90f, Scalar("SELECT Dette_Patient FROM Patient WHERE id_Patient = " + dupont));
-            Assert.Equal(90f, Get<DataGridView>(main, "dgv_Dettes").Rows[0].Cells["Dette_Patient"].Value);
+            Assert.Equal(90.5f, Scalar("SELECT Dette_Patient FROM Patient WHERE id_Patient = " + dupont));
+            Assert.Equal(90.5f, Get<DataGridView>(main, "dgv_Dettes").Rows[0].Cells["Dette_Patient"].Value);
             main.Dispose();
         }
 
@@ -199,6 +203,7 @@ namespace Phoenix.Tests
                 f.AcceptButton.PerformClick();
                 return true;
             });
+            Answer(DialogResult.OK); // la liste rafraîchie est vide : l'information, puis la fenêtre se ferme
             Get<ToolStripMenuItem>(frame, "tsMenu_Came").PerformClick();
 
             Assert.Equal(new[] { "Gestion de la présence" }, vTitles);

@@ -42,7 +42,8 @@ namespace PhoenixMoney.GUI
             fr_MeetingManager frame = new fr_MeetingManager();
             frame.Use = PhoenixDLL.GUI.Managers.Use.Modification;
             frame.MeetingManager = partialMng;
-            frame.ShowDialog();
+            if (frame.ShowDialog() == DialogResult.OK)
+                RefreshFrame();
         }
 
         //--------------------------------------------------------------
@@ -58,12 +59,13 @@ namespace PhoenixMoney.GUI
             frame.Size = new System.Drawing.Size(frame.Size.Width, 600);
             string oldFamillyName = frame.Manager.FamillyName;
             string oldSurname = frame.Manager.Surname;
+            int oldHonoraire = frame.Manager.Honoraire;
             DialogResult result = frame.ShowDialog();
             if (result != System.Windows.Forms.DialogResult.OK)
             {
                 return;
             }
-            if (frame.Manager.Surname != oldSurname || frame.Manager.FamillyName != oldFamillyName)
+            if (frame.Manager.Surname != oldSurname || frame.Manager.FamillyName != oldFamillyName || frame.Manager.Honoraire != oldHonoraire)
             {
                 RefreshFrame();
             }

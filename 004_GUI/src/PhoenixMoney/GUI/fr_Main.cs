@@ -18,7 +18,8 @@ namespace PhoenixMoney.GUI
         #region Private fields
 
         int vIDPatient = -1;
-        int vSelectedDebts;
+        int vIDRdv = -1;
+        float vSelectedDebts;
         int vSelectedDebtsSolder = -1;
         OleDbSql SqlManager = new OleDbSql(@PhoenixDLL.Class.Options.Instance.Path);
 
@@ -132,6 +133,7 @@ namespace PhoenixMoney.GUI
                 rb_BadPayeur_No.Checked = !aBadPayeur;
 
                 vIDPatient = (int)dgv_Today.SelectedRows[0].Cells["id_patient"].Value;
+                vIDRdv = (int)dgv_Today.SelectedRows[0].Cells["id_Rdv"].Value;
             }
             catch (ArgumentOutOfRangeException)
             {
@@ -159,7 +161,7 @@ namespace PhoenixMoney.GUI
                     tspb_ProgressBar.Maximum = 4;
                     tspb_ProgressBar.Minimum = 0;
                     tspb_ProgressBar.Step = 1;
-                    int aNewDebt = (int)(float)dgv_Today.SelectedRows[0].Cells["Dette_Patient"].Value;
+                    float aNewDebt = (float)SqlManager.ExecuteScalar("SELECT Dette_Patient FROM Patient WHERE id_Patient = " + vIDPatient + ";");
                     int aTmpCost = 0;
                     bool b = int.TryParse(tb_APayer.Text, out aTmpCost);
 
@@ -175,7 +177,7 @@ namespace PhoenixMoney.GUI
 
                     tspb_ProgressBar.PerformStep();
                     SqlManager.PrepareProcedure("UPDATE_PatientRDV");                    
-                    SqlManager.Parameters.Add("[_Dette]", OleDbType.Integer).Value = aNewDebt;
+                    SqlManager.Parameters.Add("[_Dette]", OleDbType.Single).Value = aNewDebt;
 
                     SqlManager.Parameters.Add("[_mp]", OleDbType.Boolean).Value = rb_BadPayeur_Yes.Checked;
                     SqlManager.Parameters.Add("[_ID]", OleDbType.Integer).Value = vIDPatient; //retrives the id_patient
@@ -188,7 +190,7 @@ namespace PhoenixMoney.GUI
                     SqlManager.PrepareProcedure("UPDATE_RendezVousPosteriori");
                     SqlManager.Parameters.Add("[_Came]", OleDbType.Boolean).Value = rb_Came_Yes.Checked;
                     SqlManager.Parameters.Add("[_Payed]", OleDbType.Boolean).Value = rb_Payed_Yes.Checked;
-                    SqlManager.Parameters.Add("[_ID]", OleDbType.Integer).Value = (int)dgv_Today.SelectedRows[0].Cells["id_Rdv"].Value;
+                    SqlManager.Parameters.Add("[_ID]", OleDbType.Integer).Value = vIDRdv;
                     SqlManager.ExecuteNonQueryProcedure();
 
                     tspb_ProgressBar.PerformStep(); //4
@@ -235,7 +237,7 @@ namespace PhoenixMoney.GUI
                     (string)dgv_Dettes.SelectedRows[0].Cells["Nom"].Value + " paye!";
                 btn_Pay.Enabled = true;
                 tb_DebtPayed.Enabled = true;
-                vSelectedDebts = (int)(float)dgv_Dettes.SelectedRows[0].Cells["dette_patient"].Value;
+                vSelectedDebts = (float)dgv_Dettes.SelectedRows[0].Cells["dette_patient"].Value;
                 vSelectedDebtsSolder = (int)dgv_Dettes.SelectedRows[0].Cells["id_Patient"].Value;
             }
             catch (ArgumentOutOfRangeException)
@@ -261,7 +263,7 @@ namespace PhoenixMoney.GUI
 
                 vSelectedDebts = (vSelectedDebts < 0) ? 0 : vSelectedDebts;
 
-                string aQuery = "UPDATE PATIENT SET Dette_Patient = " + vSelectedDebts +
+                string aQuery = "UPDATE PATIENT SET Dette_Patient = " + vSelectedDebts.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                    " WHERE id_Patient = " + vSelectedDebtsSolder + ";";
 
                 SqlManager.ExecuteNonQuery(aQuery);
