@@ -171,6 +171,27 @@ namespace Phoenix.Tests
         }
 
         [Fact]
+        public void ModifyingAnotherPatientKeepsTheDisplayedPatientWithHisPrescriptions()
+        {
+            NewPatient("Moreau", "Paul");
+            NewPatient("Bernard", "Luc");
+            NewDrug("Arnica 9CH", "Homéopathie");
+            fr_Main frame = new fr_Main();
+            frame.Show();
+            SelectPatient(frame, "Mor");
+            Prescribe(frame, "Le matin");
+
+            // Gestion > Modifier un patient : Bernard, accepté tel quel
+            Choose("fr_PatientSeeker", "tb_Name", "Ber");
+            Answer("fr_PatientManager", f => { f.AcceptButton.PerformClick(); return true; });
+            ((ToolStripMenuItem)frame.MainMenuStrip.Items["gestionToolStripMenuItem"]).DropDownItems["modifierUnPatientToolStripMenuItem"].PerformClick();
+
+            Assert.Equal("Monsieur Paul MOREAU", Find<Label>(frame, "lbl_Nom").Text);
+            Assert.Equal("Le matin", Assert.Single(Find<DataGridView>(frame, "dgv_Prescription").Rows.Cast<DataGridViewRow>()).Cells["Remark"].Value);
+            frame.Dispose();
+        }
+
+        [Fact]
         public void APatientAddedIsFoundByTheSeekerQueryWithTodayAsLastVisit()
         {
             NewPatient("Moreau", "Paul");

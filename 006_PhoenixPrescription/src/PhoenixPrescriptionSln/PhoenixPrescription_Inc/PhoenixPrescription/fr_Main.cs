@@ -187,10 +187,10 @@ namespace PhoenixPrescription.GUI
             frMan.Use = Use.Modify;
             frMan.Size = new Size(frMan.Size.Width, 600);
             dr = frMan.ShowDialog();
-            if (dr != DialogResult.OK)
+            if (dr != DialogResult.OK || frMan.Manager.IDPatient != this.vPatientManager.IDPatient)
                 return;
 
-            //Mise à jour dans la fenêtre principale
+            //Mise à jour dans la fenêtre principale du patient affiché
             this.lbl_Address.Text = "Adresse: " + frMan.Manager.Address;
             this.lbl_City.Text = "Ville: " + frMan.Manager.ZipCode + " " + frMan.Manager.City;
             this.lbl_DateOfBirth.Text = "Date de naissance: " + frMan.Manager.DateOfBirth.ToLongDateString();
