@@ -200,5 +200,16 @@ namespace Phoenix.Tests
             Assert.Equal("", Options.Instance.PrintPrescriptionHeader);
             File.Delete(RegistryManager.Option);
         }
+
+        [Fact]
+        public void TheRegistryIsWrittenOnAMachineWithoutPhoenixsKey()
+        {
+            // Premier démarrage : la clé de Phoenix n'existe pas encore quand RegistryManager se charge
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\Phoenix\");
+            typeof(RegistryManager).TypeInitializer.Invoke(null, null);
+
+            RegistryManager.ProcessRegistry();
+            Assert.Equal(vDataBase, Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Phoenix\").GetValue("DataBase"));
+        }
     }
 }

@@ -9,7 +9,7 @@ namespace PhoenixDLL.Class
     {
         #region Constante
         private static readonly string RegistryPath = @"Software\Phoenix\";
-        private static RegistryKey RKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegistryPath, true);
+        private static RegistryKey RKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RegistryPath, RegistryKeyPermissionCheck.Default);
         #endregion
 
         #region Methodes privées
@@ -21,6 +21,7 @@ namespace PhoenixDLL.Class
         {
             try
             {
+                RKey.Close();
                 RKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RegistryPath, RegistryKeyPermissionCheck.Default);
                 string PathDB = PhoenixDLL.Class.Options.Instance.Path;
                 RKey.SetValue("DataBase", PathDB);

@@ -1284,6 +1284,10 @@ namespace PhoenixDLL.Class
 			{
 				throw;
 			}
+			finally
+			{
+				_OleDbConn.Close();
+			}
 		}
 
 		/// <summary>
@@ -1339,8 +1343,14 @@ namespace PhoenixDLL.Class
 
 					// Exécute la procedure stockée
 					_OleDbConn.Open();
-					_CommandBuilder.ExecuteNonQuery();
-					_OleDbConn.Close();
+					try
+					{
+						_CommandBuilder.ExecuteNonQuery();
+					}
+					finally
+					{
+						_OleDbConn.Close();
+					}
 				}	
 			}
 		}
