@@ -112,7 +112,7 @@ INSERT INTO MSysQueries (Name, SQL) VALUES
 -- Patients
 ('SELECT_Patient', 'SELECT * FROM Patient WHERE Nom LIKE ?1 AND Prenom LIKE ?2 ORDER BY Nom, Prenom'),
 ('SELECT_PatientOnID', 'SELECT * FROM Patient WHERE id_Patient = ?1'),
-('INSERT_Patient', 'INSERT INTO Patient (Nom, Prenom, Lieu_Naissance, DateNaissance, Adresse, Code_Postal, Profession, Ville, Telephone_Prive, Telephone_Professionel, Sexe, Mail, id_Reputation, id_Homeopathe, id_Medecin, Motif_1, Motif_2, Prem_Consult, id_honoraire) VALUES (?2, ?3, ?4, ?5, ?6, ?7, ?8, ?9, ?10, ?11, ?12, ?13, ?14, ?15, ?16, ?17, ?18, ?19, ?20)'),
+('INSERT_Patient', 'INSERT INTO Patient (Nom, Prenom, Lieu_Naissance, DateNaissance, Adresse, Code_Postal, Profession, Ville, Telephone_Prive, Telephone_Professionel, Sexe, Mail, id_Reputation, id_Homeopathe, id_Medecin, Motif_1, Motif_2, Prem_Consult, id_honoraire, Honoraire, Dette_Patient) VALUES (?2, ?3, ?4, ?5, ?6, ?7, ?8, ?9, ?10, ?11, ?12, ?13, ?14, ?15, ?16, ?17, ?18, ?19, ?20, ?21, ?22)'),
 ('UPDATE_Patient', 'UPDATE Patient SET Nom = ?2, Prenom = ?3, Lieu_Naissance = ?4, DateNaissance = ?5, Adresse = ?6, Code_Postal = ?7, Profession = ?8, Ville = ?9, Telephone_Prive = ?10, Telephone_Professionel = ?11, Sexe = ?12, Mail = ?13, id_Reputation = ?14, id_Homeopathe = ?15, id_Medecin = ?16, Motif_1 = ?17, Motif_2 = ?18, Prem_Consult = ?19, id_honoraire = ?20, Derniere_MAJ = ?21, Honoraire = ?22, Dette_Patient = ?23 WHERE id_Patient = ?1'),
 ('DELETE_Patient', 'DELETE FROM Patient WHERE id_Patient = ?1'),
 ('UPDATE_MedecinOfPatient', 'UPDATE Patient SET id_Medecin = ?1 WHERE id_Patient = ?2'),

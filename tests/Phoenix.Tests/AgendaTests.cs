@@ -35,8 +35,6 @@ namespace Phoenix.Tests
             patient.DateOfBirth = new DateTime(1970, 5, 12);
             patient.Honoraire = 50;
             patient.Add();
-            // L'ajout n'enregistre pas les honoraires : la fiche modifiée les enregistre
-            patient.Update();
             return patient;
         }
 

@@ -17,11 +17,11 @@ namespace Phoenix.Tests
             File.Delete(sql.DbPath);
         }
 
-        // INSERT_Patient comme PatientManager.Add : 20 paramètres, le premier (l'identifiant) n'est pas inséré
+        // INSERT_Patient comme PatientManager.Add : 22 paramètres, le premier (l'identifiant) n'est pas inséré
         private int AddPatient(string nom, string sexe, DateTime naissance)
         {
             sql.PrepareProcedure("INSERT_Patient");
-            object[] values = { 0, nom, "Anne", "", naissance, "", "", "", "", "", "", sexe, "", DBNull.Value, DBNull.Value, DBNull.Value, "", "", DateTime.Today, 0 };
+            object[] values = { 0, nom, "Anne", "", naissance, "", "", "", "", "", "", sexe, "", DBNull.Value, DBNull.Value, DBNull.Value, "", "", DateTime.Today, 0, 0, 0 };
             foreach (object value in values)
                 sql.Parameters.Add("[_x]", value is DateTime ? OleDbType.Date : OleDbType.Variant).Value = value;
             object id = 0;

@@ -33,8 +33,6 @@ namespace Phoenix.Tests
             patient.Sex = Sex.Femme;
             patient.Honoraire = 45;
             patient.Add();
-            // L'ajout n'enregistre pas les honoraires : la fiche modifiée les enregistre
-            patient.Update();
             return patient;
         }
 

@@ -656,6 +656,8 @@ namespace PhoenixDLL.Class.Managers
             this.SqlManager.Parameters.Add("[_Motif2]", System.Data.OleDb.OleDbType.Variant).Value = this.Motif2;
             this.SqlManager.Parameters.Add("[INSC]", System.Data.OleDb.OleDbType.Date).Value = this.DateInscription;
             this.SqlManager.Parameters.Add("[_idho]", System.Data.OleDb.OleDbType.Integer).Value = this.Mutuelle.ID;
+            this.SqlManager.Parameters.Add("[_Honoraire]", System.Data.OleDb.OleDbType.Integer).Value = this.Honoraire;
+            this.SqlManager.Parameters.Add("[_Dette]", System.Data.OleDb.OleDbType.Integer).Value = this.Debt;
 
             try
             {
