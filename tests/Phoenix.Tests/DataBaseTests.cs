@@ -21,7 +21,7 @@ namespace Phoenix.Tests
         private int AddPatient(string nom, string sexe, DateTime naissance)
         {
             sql.PrepareProcedure("INSERT_Patient");
-            object[] values = { 0, nom, "Anne", "", naissance, "", "", "", "", "", "", sexe, "", DBNull.Value, DBNull.Value, DBNull.Value, "", "", DateTime.Today, 0, 0, 0 };
+            object[] values = { 0, nom, "Anne", "", naissance, "", "", "", "", "", "", sexe, "", DBNull.Value, DBNull.Value, DBNull.Value, "", "", DateTime.Today, DBNull.Value, 0, 0 };
             foreach (object value in values)
                 sql.Parameters.Add("[_x]", value is DateTime ? OleDbType.Date : OleDbType.Variant).Value = value;
             object id = 0;

@@ -170,6 +170,68 @@ namespace Phoenix.Tests
             Assert.Equal(0f, PatientManager.Create(patient.IDPatient).Debt);
         }
 
+        [Fact]
+        public void PatientKeepsItsDebtAndFeeAndReferencesNoMissingMutuelle()
+        {
+            PatientManager patient = NewPatient("Moreau");
+            // L'ajout enregistre les honoraires et, sans mutuelle choisie, ne référence aucune mutuelle, comme la modification
+            Assert.Equal(45, PatientManager.Create(patient.IDPatient).Honoraire);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM Patient WHERE id_honoraire IS NULL"));
+
+            // Chaque rendez-vous ajouté s'ajoute à la dette, que la fiche modifiée garde
+            patient.UpdateDebt(45);
+            patient.UpdateDebt(45);
+            Assert.Equal(90f, PatientManager.Create(patient.IDPatient).Debt);
+            patient.Update();
+            Assert.Equal(90f, PatientManager.Create(patient.IDPatient).Debt);
+
+            // La copie d'un patient enregistre sa dette et ses honoraires
+            new PatientManager(PatientManager.Create(patient.IDPatient)).Update();
+            PatientManager loaded = PatientManager.Create(patient.IDPatient);
+            Assert.Equal(90f, loaded.Debt);
+            Assert.Equal(45, loaded.Honoraire);
+        }
+
+        [Fact]
+        public void ADrugReadBackKeepsItsTypeAndAFailedPrescriptionUpdateIsReported()
+        {
+            DrugsTypeManager type = new DrugsTypeManager();
+            type.Type = "Granules";
+            type.Add();
+            DrugsManager drug = new DrugsManager();
+            drug.Name = "Arnica";
+            drug.DrugsType = type;
+            drug.Add();
+
+            // Le médicament relu, modifié puis enregistré garde son type
+            DrugsManager loaded = DrugsManager.Create(drug.ID);
+            loaded.Remark = "Coups";
+            loaded.Update();
+            Assert.Equal("Granules", DrugsManager.Create(drug.ID).DrugsType.Type);
+
+            // La prescription sans médicament ne s'enregistre pas, et l'appelant le sait
+            PrescriptionManager prescription = new PrescriptionManager();
+            prescription.PatientManager = NewPatient("Petit");
+            prescription.DrugsManager = loaded;
+            prescription.Date = new DateTime(2026, 11, 2);
+            prescription.Add();
+            prescription.DrugsManager = new DrugsManager();
+            Assert.Throws<System.Data.OleDb.OleDbException>(() => prescription.Update());
+        }
+
+        [Fact]
+        public void MeetingManagerDeletesItsMeeting()
+        {
+            MeetingManager meeting = new MeetingManager();
+            meeting.Patient = NewPatient("Leroy");
+            meeting.Start = new DateTime(2026, 12, 14, 10, 0, 0);
+            meeting.End = new DateTime(2026, 12, 14, 11, 0, 0);
+            meeting.Add();
+
+            MeetingManager.Create(Count("SELECT id_rdv FROM RendezVous")).Delete();
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM RendezVous"));
+        }
+
         private static void ForgetOptions()
         {
             typeof(Options).GetField("refOptions", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);

@@ -110,6 +110,7 @@ namespace PhoenixDLL.Class.Managers
       catch(Exception e)
       {
         Log.GetInstance().Write(e.Message,"PrescriptionManager.Add()",LogType.Crash);
+        throw;
       }
     }
 

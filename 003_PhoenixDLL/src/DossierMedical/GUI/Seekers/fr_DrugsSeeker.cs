@@ -189,7 +189,7 @@ namespace PhoenixDLL.GUI.Seekers
 			vDrugsManager.DrugsType		= Class.Managers.DrugsTypeManager.Create(vDrugsManager.DrugsType.ID);
 			vDrugsManager.ID			= (int)dgv_Results.SelectedRows[0].Cells["id_Medicament"].Value;
 			vDrugsManager.Name			= (string)dgv_Results.SelectedRows[0].Cells["Nom"].Value;
-			vDrugsManager.Remark		= (string)dgv_Results.SelectedRows[0].Cells["Rmq"].Value;
+			vDrugsManager.Remark		= Convert.ToString(dgv_Results.SelectedRows[0].Cells["Rmq"].Value);
 			
 			base.ExecuteDoubleClick();
 		}

@@ -58,7 +58,7 @@ namespace PhoenixDLL.Class.Managers
 
         public  void Delete()
         {
-            string query = "DELETE * FROM RendezVous WHERE id_RendezVous = " + IDMeeting;
+            string query = "DELETE * FROM RendezVous WHERE id_rdv = " + IDMeeting;
 
             SqlManager.ExecuteNonQuery(query);
         }

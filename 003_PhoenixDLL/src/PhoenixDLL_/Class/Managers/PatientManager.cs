@@ -141,7 +141,7 @@ namespace PhoenixDLL.Class.Managers
             get { return this.vDateOfBirth; }
             set
             {
-                if (value >= DateTime.Today)
+                if (value > DateTime.Today)
                     throw new ArgumentException("La date de naissance ne peut pas être dans le futur");
                 else
                     this.vDateOfBirth = value;
@@ -349,6 +349,8 @@ namespace PhoenixDLL.Class.Managers
                 this.Sex = value.Sex;
                 this.ZipCode = value.ZipCode;
                 this.LastUpdate = value.LastUpdate;
+                this.Honoraire = value.Honoraire;
+                this.vDette = value.vDette;
             }
         }
 
@@ -585,6 +587,7 @@ namespace PhoenixDLL.Class.Managers
                 _Sum += (int)this.vDette;
 
                 this.SqlManager.ExecuteNonQuery("UPDATE Patient SET dette_Patient = " + _Sum + " WHERE id_Patient = " + this.IDPatient);
+                this.vDette = _Sum;
             }
             else
                 throw new System.Exception("Erreur identifiant du patient incorrect");
@@ -655,7 +658,10 @@ namespace PhoenixDLL.Class.Managers
             this.SqlManager.Parameters.Add("[_Motif1]", System.Data.OleDb.OleDbType.Variant).Value = this.Motif1;
             this.SqlManager.Parameters.Add("[_Motif2]", System.Data.OleDb.OleDbType.Variant).Value = this.Motif2;
             this.SqlManager.Parameters.Add("[INSC]", System.Data.OleDb.OleDbType.Date).Value = this.DateInscription;
-            this.SqlManager.Parameters.Add("[_idho]", System.Data.OleDb.OleDbType.Integer).Value = this.Mutuelle.ID;
+            if (this.Mutuelle.ID == -1 || this.Mutuelle.ID == 0)
+                this.SqlManager.Parameters.Add("[_idho]", System.Data.OleDb.OleDbType.Integer).Value = System.DBNull.Value;
+            else
+                this.SqlManager.Parameters.Add("[_idho]", System.Data.OleDb.OleDbType.Integer).Value = this.Mutuelle.ID;
             this.SqlManager.Parameters.Add("[_Honoraire]", System.Data.OleDb.OleDbType.Integer).Value = this.Honoraire;
             this.SqlManager.Parameters.Add("[_Dette]", System.Data.OleDb.OleDbType.Integer).Value = this.Debt;
 

@@ -99,7 +99,10 @@ namespace PhoenixDLL.Class.Managers
                     DrugManagerInstance.vEmpty = false;
                     DrugManagerInstance.ID = (int)DS.Tables[0].Rows[0]["id_Medicament"];
                     DrugManagerInstance.Name = (string)DS.Tables[0].Rows[0]["Nom"];
-                    DrugManagerInstance.Remark = (string)DS.Tables[0].Rows[0]["Rmq"];
+                    if (!DS.Tables[0].Rows[0]["Rmq"].Equals(System.DBNull.Value))
+                        DrugManagerInstance.Remark = (string)DS.Tables[0].Rows[0]["Rmq"];
+                    if (!DS.Tables[0].Rows[0]["id_Type"].Equals(System.DBNull.Value))
+                        DrugManagerInstance.DrugsType = DrugsTypeManager.Create((int)DS.Tables[0].Rows[0]["id_Type"]);
 
                     return DrugManagerInstance;
                 }

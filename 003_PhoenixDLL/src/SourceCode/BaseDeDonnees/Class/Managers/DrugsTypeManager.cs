@@ -115,7 +115,8 @@ namespace PhoenixDLL.Class.Managers
                     DrugManagerInstance.vEmpty = false;
                     DrugManagerInstance.ID = (int)DS.Tables[0].Rows[0]["id_Type"];
                     DrugManagerInstance.Type = (string)DS.Tables[0].Rows[0]["Type"];
-                    DrugManagerInstance.Remark = (string)DS.Tables[0].Rows[0]["Rmq"];
+                    if (!DS.Tables[0].Rows[0]["Rmq"].Equals(System.DBNull.Value))
+                        DrugManagerInstance.Remark = (string)DS.Tables[0].Rows[0]["Rmq"];
                     return DrugManagerInstance;
                 }
 
