@@ -178,17 +178,18 @@ namespace Phoenix.Tests
             Assert.Equal(45, PatientManager.Create(patient.IDPatient).Honoraire);
             Assert.Equal(1, Count("SELECT COUNT(*) FROM Patient WHERE id_honoraire IS NULL"));
 
-            // Chaque rendez-vous ajouté s'ajoute à la dette, que la fiche modifiée garde
+            // Chaque rendez-vous ajouté s'ajoute à la dette, que la fiche modifiée garde, centimes compris
+            patient.SetDebt(0.5f);
             patient.UpdateDebt(45);
             patient.UpdateDebt(45);
-            Assert.Equal(90f, PatientManager.Create(patient.IDPatient).Debt);
+            Assert.Equal(90.5f, PatientManager.Create(patient.IDPatient).Debt);
             patient.Update();
-            Assert.Equal(90f, PatientManager.Create(patient.IDPatient).Debt);
+            Assert.Equal(90.5f, PatientManager.Create(patient.IDPatient).Debt);
 
             // La copie d'un patient enregistre sa dette et ses honoraires
             new PatientManager(PatientManager.Create(patient.IDPatient)).Update();
             PatientManager loaded = PatientManager.Create(patient.IDPatient);
-            Assert.Equal(90f, loaded.Debt);
+            Assert.Equal(90.5f, loaded.Debt);
             Assert.Equal(45, loaded.Honoraire);
         }
 

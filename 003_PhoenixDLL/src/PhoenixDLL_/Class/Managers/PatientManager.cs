@@ -566,7 +566,7 @@ namespace PhoenixDLL.Class.Managers
                 this.SqlManager.Parameters.Add("[_idHO]", System.Data.OleDb.OleDbType.Integer).Value = this.vMutuelle.ID;
             this.SqlManager.Parameters.Add("[_MAJ]", System.Data.OleDb.OleDbType.Date).Value = this.LastUpdate;
             this.SqlManager.Parameters.Add("[_Honoraire]", System.Data.OleDb.OleDbType.Integer).Value = this.Honoraire;
-            this.SqlManager.Parameters.Add("[_Dette]", System.Data.OleDb.OleDbType.Integer).Value = this.Debt;
+            this.SqlManager.Parameters.Add("[_Dette]", System.Data.OleDb.OleDbType.Single).Value = this.Debt;
 
             try
             {
@@ -584,10 +584,9 @@ namespace PhoenixDLL.Class.Managers
         {
             if (this.IDPatient != 0 && this.IDPatient != -1)
             {
-                _Sum += (int)this.vDette;
+                this.vDette += _Sum;
 
-                this.SqlManager.ExecuteNonQuery("UPDATE Patient SET dette_Patient = " + _Sum + " WHERE id_Patient = " + this.IDPatient);
-                this.vDette = _Sum;
+                this.SqlManager.ExecuteNonQuery("UPDATE Patient SET dette_Patient = " + this.vDette.ToString(System.Globalization.CultureInfo.InvariantCulture) + " WHERE id_Patient = " + this.IDPatient);
             }
             else
                 throw new System.Exception("Erreur identifiant du patient incorrect");
@@ -663,7 +662,7 @@ namespace PhoenixDLL.Class.Managers
             else
                 this.SqlManager.Parameters.Add("[_idho]", System.Data.OleDb.OleDbType.Integer).Value = this.Mutuelle.ID;
             this.SqlManager.Parameters.Add("[_Honoraire]", System.Data.OleDb.OleDbType.Integer).Value = this.Honoraire;
-            this.SqlManager.Parameters.Add("[_Dette]", System.Data.OleDb.OleDbType.Integer).Value = this.Debt;
+            this.SqlManager.Parameters.Add("[_Dette]", System.Data.OleDb.OleDbType.Single).Value = this.Debt;
 
             try
             {
@@ -785,7 +784,7 @@ namespace PhoenixDLL.Class.Managers
                 if (!dsResp.Tables[0].Rows[0]["Derniere_MAJ"].Equals(System.DBNull.Value))
                     res.LastUpdate = (DateTime)dsResp.Tables[0].Rows[0]["Derniere_MAJ"];
                 object o = dsResp.Tables[0].Rows[0]["Dette_Patient"];
-                res.vDette = (int)(float)o;
+                res.vDette = (float)o;
                 o = dsResp.Tables[0].Rows[0]["Honoraire"];
                 res.Honoraire = (int)o;
 
@@ -819,7 +818,7 @@ namespace PhoenixDLL.Class.Managers
         /// <summary>
         /// Initialise la dette du patient.
         /// </summary>
-        public void SetDebt(int _Debt)
+        public void SetDebt(float _Debt)
         {
             this.vDette = _Debt;
         }
