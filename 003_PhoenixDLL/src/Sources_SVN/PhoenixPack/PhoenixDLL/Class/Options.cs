@@ -1103,7 +1103,14 @@ namespace PhoenixDLL.Class
 		/// </summary>
 		~Options()
 		{
-			Serialize(this);
+			// Serialize a déjà noté l'erreur dans le log : elle ne doit pas finir le programme depuis le finaliseur
+			try
+			{
+				Serialize(this);
+			}
+			catch (Exception)
+			{
+			}
 		}
 
 		/// <summary>
