@@ -75,8 +75,8 @@ namespace PhoenixDLL.Print
                     }
                     System.Drawing.SizeF dim = e.Graphics.MeasureString(date, font);
 
-                    e.Graphics.DrawString(date, font, new SolidBrush(Color.Black), new PointF(e.PageBounds.Width - dim.Width - 10, point.Y));
-                    e.Graphics.DrawString(this.vHeader, font, new SolidBrush(Color.Black), new PointF(point.X, point.Y + dim.Height));
+                    e.Graphics.DrawString(date, font, Brushes.Black, new PointF(e.PageBounds.Width - dim.Width - 10, point.Y));
+                    e.Graphics.DrawString(this.vHeader, font, Brushes.Black, new PointF(point.X, point.Y + dim.Height));
 
                     int countMenu = Utils.Misc.TextManager.CountIn(this.vHeader, new string[]{
                                 "\r\n",
@@ -85,7 +85,7 @@ namespace PhoenixDLL.Print
                     font = new Font(font.Name, font.SizeInPoints, FontStyle.Regular);
                     point = new PointF(10, point.Y + font.Height * countMenu + 20);
                     // trac le lien de sépéaration
-                    e.Graphics.DrawLine(new Pen(Color.Gray), point, new PointF(point.X + e.PageSettings.Margins.Right, point.Y));
+                    e.Graphics.DrawLine(Pens.Gray, point, new PointF(e.PageBounds.Width - 10, point.Y));
                     if (this.vList.Count < 1)
                         return;
                     font = new Font(font.Name, font.SizeInPoints, FontStyle.Italic);
@@ -95,11 +95,11 @@ namespace PhoenixDLL.Print
                         sex = "monsieur ";
 
                     e.Graphics.DrawString("Pour " + sex + " " + this.vList[0].PatientManager.ToString(),
-                   font, new SolidBrush(Color.Black), point);
+                   font, Brushes.Black, point);
                     font = new Font(font.Name, font.SizeInPoints, FontStyle.Regular);
                     point = new PointF(point.X, point.Y + 2 * font.Height);
 
-                    e.Graphics.DrawLine(new Pen(Color.Gray), point, new PointF(point.X + e.PageSettings.Margins.Right, point.Y));
+                    e.Graphics.DrawLine(Pens.Gray, point, new PointF(e.PageBounds.Width - 10, point.Y));
 
 
                     #endregion
@@ -130,7 +130,7 @@ namespace PhoenixDLL.Print
                     if(e.PageBounds.Height < 20 + ((font.Height * countOfLine) + 1))
                         throw new OutOfPageException();
 
-                    if (point.Y + font.Height * countOfLine + 60 > e.MarginBounds.Height)
+                    if (point.Y + font.Height * countOfLine + 60 > e.MarginBounds.Bottom)
                     {
                         // Copy into new buffer
                         string[,] newBuffer = new string[this.Buffer.Length / 2 - i, 2];
@@ -151,13 +151,13 @@ namespace PhoenixDLL.Print
 
                     // Dessine le titre
                     font = new Font(font.Name, font.SizeInPoints, FontStyle.Underline);
-                    e.Graphics.DrawString(this.Buffer[i, 0], font, new SolidBrush(Color.Black), point);
+                    e.Graphics.DrawString(this.Buffer[i, 0], font, Brushes.Black, point);
 
                     // On inscrit la remarque
                     font = new Font(font.Name, font.SizeInPoints, FontStyle.Regular);
                     point = new PointF(point.X + 20, point.Y + font.Height);
 
-                    e.Graphics.DrawString(this.Buffer[i, 1], font, new SolidBrush(Color.Black),
+                    e.Graphics.DrawString(this.Buffer[i, 1], font, Brushes.Black,
                         new RectangleF(point, new SizeF(e.PageBounds.Width - 20 - 20, countOfLine * font.Height)));
                     point = new PointF(point.X - 20, point.Y + countOfLine * font.Height);
                 }
@@ -165,10 +165,11 @@ namespace PhoenixDLL.Print
                 e.HasMorePages = false;
                 this.vHeaderDone = false;
                 font = new Font(font, FontStyle.Bold);
-                e.Graphics.DrawString("Signature:", font, new SolidBrush(Color.Black), new PointF(10, point.Y + 2 * font.Height));
+                e.Graphics.DrawString("Signature:", font, Brushes.Black, new PointF(10, point.Y + 2 * font.Height));
             }
             catch (OutOfPageException _e2)
             {
+                this.vHeaderDone = false; // l'impression suivante repart de l'entête et de toute la liste
                 e.Graphics.Clear(Color.White);
                 System.Windows.Forms.MessageBox.Show(_e2.Message, "Attention", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

@@ -45,18 +45,18 @@ namespace PhoenixDLL.Print
 
                     SizeF LenghtArray = e.Graphics.MeasureString(Day, Police);
 
-                    e.Graphics.DrawString(Day, Police, new SolidBrush(Color.Black), new PointF(e.PageBounds.Width - (e.PageSettings.Margins.Right + LenghtArray.Width), Position.Y));
+                    e.Graphics.DrawString(Day, Police, Brushes.Black, new PointF(e.PageBounds.Width - (e.PageSettings.Margins.Right + LenghtArray.Width), Position.Y));
 
                     Position = new PointF(e.PageSettings.Margins.Left, Position.Y + Police.Height * 2);
 
                     Police = new Font(Police.Name, Police.SizeInPoints, FontStyle.Bold);
-                    e.Graphics.DrawString(Header + vPatientManager.ToString(), Police, new SolidBrush(Color.Black), Position);
+                    e.Graphics.DrawString(Header + vPatientManager.ToString(), Police, Brushes.Black, Position);
 
                     Police = new Font(Police.Name, Police.SizeInPoints, FontStyle.Regular);
                     Position = new PointF(e.PageSettings.Margins.Left, Position.Y + 2*Police.Height);
 
                     //Draw line
-                    e.Graphics.DrawLine(new Pen(Color.Gray), Position, new PointF(Position.X + e.PageSettings.Margins.Right,Position.Y));
+                    e.Graphics.DrawLine(Pens.Gray, Position, new PointF(e.PageBounds.Width - e.PageSettings.Margins.Right, Position.Y));
                 
                 }
                 else
@@ -66,16 +66,18 @@ namespace PhoenixDLL.Print
                 {
                     Position = new PointF(e.PageSettings.Margins.Left, Position.Y + Police.Height*2);
 
-                    if (Position.Y + Police.Height*3 > e.MarginBounds.Height)
+                    if (Position.Y + Police.Height*3 > e.MarginBounds.Bottom)
                     {
                         e.HasMorePages = true;
+                        vIsFirstPage = false;
                         return;
                     }
 
-                    e.Graphics.DrawString((Index + 1) + "- " + vMeetingSet[Index].ToString(), Police, new SolidBrush(Color.Black), Position);
+                    e.Graphics.DrawString((Index + 1) + "- " + vMeetingSet[Index].ToString(), Police, Brushes.Black, Position);
                     ++Index;
                 }
-                Index = 0; //Chaque impression du document repart du premier rendez-vous
+                Index = 0; //Chaque impression du document repart du premier rendez-vous, sur une page avec l'en-tête
+                vIsFirstPage = true;
             }
             catch (OutOfPageException err)
             {
