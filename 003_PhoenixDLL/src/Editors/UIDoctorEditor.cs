@@ -42,6 +42,7 @@ namespace PhoenixDLL.Editors
                         dm = treeFr.SelectedItem;
 
                     }
+                    treeFr.Dispose();
                 }
             }
             // retourner la valeur
@@ -50,7 +51,7 @@ namespace PhoenixDLL.Editors
        
         public override string ToString()
         {           
-                return dm.Prenom + " " + dm.Nom.ToString();
+                return dm == null ? base.ToString() : dm.Prenom + " " + dm.Nom.ToString();
         }
 
     }

@@ -21,6 +21,7 @@ namespace PhoenixDLL.Editors
             // la valeur retournée est celle sélectionnée
             if (seeker.ShowDialog() == DialogResult.OK)
                 value = SelectedItem(seeker);
+            seeker.Dispose();
             return value;
         }
 

@@ -206,7 +206,7 @@ namespace PhoenixDLL.GUI.Seekers.Root
 
 		public DialogResult DialogResult
 		{
-			get{ return vDialogResult; }
+			get{ return base.DialogResult; }
 		}
 
 		#endregion

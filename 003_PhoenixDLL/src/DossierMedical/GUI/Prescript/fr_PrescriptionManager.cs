@@ -73,6 +73,7 @@ namespace PhoenixDLL.GUI.Managers
 					case Use.Update:
 					{
 						vPrescriptionManager.Update();
+						DialogResult	= DialogResult.OK;
 					}
 					break;
 					
