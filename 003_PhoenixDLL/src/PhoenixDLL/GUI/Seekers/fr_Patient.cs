@@ -236,7 +236,7 @@ namespace PhoenixDLL.GUI.Seekers
                 if (!this.dgv_Results.SelectedRows[0].Cells["Honoraire"].Value.Equals(DBNull.Value))
                     vPatientManager.Honoraire = (int)this.dgv_Results.SelectedRows[0].Cells["Honoraire"].Value;
                 vPatientManager.DateInscription = (DateTime)this.dgv_Results.SelectedRows[0].Cells["Prem_Consult"].Value;
-                vPatientManager.SetDebt((int)(float)this.dgv_Results.SelectedRows[0].Cells["Dette_Patient"].Value);
+                vPatientManager.SetDebt((float)this.dgv_Results.SelectedRows[0].Cells["Dette_Patient"].Value);
             }
         }
         #endregion DOUBLE CLICK
