@@ -109,7 +109,7 @@ namespace Phoenix.Tests
             Assert.Equal(1, sql.ExecuteSql("SELECT * FROM Patient WHERE DateNaissance < FORMAT(\"" + new DateTime(1925, 1, 1).ToString("d") + "\",\"dd/mm/yyyy\")", ref ds));
             Assert.Equal("MARTIN", ds.Tables[0].Rows[0]["Nom"]);
 
-            // fr_HistoriqueNonCameMeeting : FORMAT "hh:nn" rend l'heure en texte, sous le nom de la colonne écrit dans la requête
+            // fr_HistoryNonCameMeeting : FORMAT "hh:nn" rend l'heure en texte, sous le nom de la colonne écrit dans la requête
             ds = new DataSet();
             sql.ExecuteSql("SELECT p.id_Patient,p.Nom, r.Debut, r.id_rdv, FORMAT(r.Fin, \"hh:nn\")as Fin FROM Patient p, RendezVous r WHERE r.id_Patient = p.id_Patient AND r.came_to_rdv = false", ref ds);
             Assert.Equal(new[] { "id_Patient", "Nom", "Debut", "id_rdv", "Fin" }, ds.Tables[0].Columns.Cast<DataColumn>().Select(c => c.ColumnName));
