@@ -20,7 +20,7 @@ namespace PhoenixMoney.GUI
         int vIDPatient = -1;
         int vIDRdv = -1;
         float vSelectedDebts;
-        int vSelectedDebtsSolder = -1;
+        int vSelectedDebtorID = -1;
         OleDbSql SqlManager = new OleDbSql(@PhoenixDLL.Class.Options.Instance.Path);
 
         #endregion
@@ -238,7 +238,7 @@ namespace PhoenixMoney.GUI
                 btn_Pay.Enabled = true;
                 tb_DebtPayed.Enabled = true;
                 vSelectedDebts = (float)dgv_Dettes.SelectedRows[0].Cells["dette_patient"].Value;
-                vSelectedDebtsSolder = (int)dgv_Dettes.SelectedRows[0].Cells["id_Patient"].Value;
+                vSelectedDebtorID = (int)dgv_Dettes.SelectedRows[0].Cells["id_Patient"].Value;
             }
             catch (ArgumentOutOfRangeException)
             {
@@ -264,7 +264,7 @@ namespace PhoenixMoney.GUI
                 vSelectedDebts = (vSelectedDebts < 0) ? 0 : vSelectedDebts;
 
                 string aQuery = "UPDATE PATIENT SET Dette_Patient = " + vSelectedDebts.ToString(System.Globalization.CultureInfo.InvariantCulture) +
-                   " WHERE id_Patient = " + vSelectedDebtsSolder + ";";
+                   " WHERE id_Patient = " + vSelectedDebtorID + ";";
 
                 SqlManager.ExecuteNonQuery(aQuery);
             }
