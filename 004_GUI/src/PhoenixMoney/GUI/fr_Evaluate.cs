@@ -81,8 +81,7 @@ namespace PhoenixMoney.GUI
             frame.Manager = this.vPatientManager;
             frame.Size = new System.Drawing.Size(frame.Size.Width, 600);
             frame.Use = PhoenixDLL.GUI.Managers.Use.Modification;
-            DialogResult result = frame.ShowDialog();
-            if (result != DialogResult.OK)
+            if (frame.ShowDialog() != DialogResult.OK)
             {
                 return;
             }

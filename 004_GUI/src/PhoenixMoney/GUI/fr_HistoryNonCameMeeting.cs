@@ -60,8 +60,7 @@ namespace PhoenixMoney.GUI
             string oldFamillyName = frame.Manager.FamillyName;
             string oldSurname = frame.Manager.Surname;
             int oldHonoraire = frame.Manager.Honoraire;
-            DialogResult result = frame.ShowDialog();
-            if (result != System.Windows.Forms.DialogResult.OK)
+            if (frame.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {
                 return;
             }
@@ -104,8 +103,7 @@ namespace PhoenixMoney.GUI
                         break;
                 }
                 DataSet ds = new DataSet();
-                int rows = sql.ExecuteSql(ref ds);
-                if (rows < 1)
+                if (sql.ExecuteSql(ref ds) < 1)
                 {
                     MessageBox.Show("Il n'y a aucun rendez-vous non payé!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.Close();

@@ -110,10 +110,8 @@ namespace PhoenixMoney.GUI
 
             try
             {
-                float aTemporaryDebt = (float)dgv_Today.SelectedRows[0].Cells["Dette_Patient"].Value;
-                lbl_Sur.Text = "Dette: " + aTemporaryDebt + " €";
-                object aTmpHonoraire = dgv_Today.SelectedRows[0].Cells["Honoraire"].Value.ToString();
-                lbl_Sur.Text += " Hon: " + aTmpHonoraire + "€";
+                lbl_Sur.Text = "Dette: " + (float)dgv_Today.SelectedRows[0].Cells["Dette_Patient"].Value + " €";
+                lbl_Sur.Text += " Hon: " + dgv_Today.SelectedRows[0].Cells["Honoraire"].Value.ToString() + "€";
 
                 string nom_Prenom = (string)dgv_Today.SelectedRows[0].Cells["Prenom"].Value + " " +
                     (string)dgv_Today.SelectedRows[0].Cells["Nom"].Value;
@@ -249,8 +247,7 @@ namespace PhoenixMoney.GUI
         private void Click_Pay(object sender, EventArgs e)
         {
             int aTmpCost = 0;
-            bool b = int.TryParse(tb_DebtPayed.Text, out aTmpCost);
-            if (!b)
+            if (!int.TryParse(tb_DebtPayed.Text, out aTmpCost))
             {
                 MessageBox.Show("Veuillez n'entrer que des chiffres dans la case de payement!", "Information",
                    MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
