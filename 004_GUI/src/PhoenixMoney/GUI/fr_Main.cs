@@ -21,7 +21,7 @@ namespace PhoenixMoney.GUI
         int vIDRdv = -1;
         float vSelectedDebts;
         int vSelectedDebtorID = -1;
-        OleDbSql SqlManager = new OleDbSql(@PhoenixDLL.Class.Options.Instance.Path);
+        OleDbSql SqlManager = new OleDbSql(PhoenixDLL.Class.Options.Instance.Path);
 
         #endregion
 
