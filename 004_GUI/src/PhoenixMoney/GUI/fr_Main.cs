@@ -20,8 +20,8 @@ namespace PhoenixMoney.GUI
         int vIDPatient = -1;
         int vIDRdv = -1;
         float vSelectedDebts;
-        int vSelectedDebtsSolder = -1;
-        OleDbSql SqlManager = new OleDbSql(@PhoenixDLL.Class.Options.Instance.Path);
+        int vSelectedDebtorID = -1;
+        OleDbSql SqlManager = new OleDbSql(PhoenixDLL.Class.Options.Instance.Path);
 
         #endregion
 
@@ -110,10 +110,8 @@ namespace PhoenixMoney.GUI
 
             try
             {
-                float aTemporaryDebt = (float)dgv_Today.SelectedRows[0].Cells["Dette_Patient"].Value;
-                lbl_Sur.Text = "Dette: " + aTemporaryDebt + " €";
-                object aTmpHonoraire = dgv_Today.SelectedRows[0].Cells["Honoraire"].Value.ToString();
-                lbl_Sur.Text += " Hon: " + aTmpHonoraire + "€";
+                lbl_Sur.Text = "Dette: " + (float)dgv_Today.SelectedRows[0].Cells["Dette_Patient"].Value + " €";
+                lbl_Sur.Text += " Hon: " + dgv_Today.SelectedRows[0].Cells["Honoraire"].Value.ToString() + "€";
 
                 string nom_Prenom = (string)dgv_Today.SelectedRows[0].Cells["Prenom"].Value + " " +
                     (string)dgv_Today.SelectedRows[0].Cells["Nom"].Value;
@@ -238,7 +236,7 @@ namespace PhoenixMoney.GUI
                 btn_Pay.Enabled = true;
                 tb_DebtPayed.Enabled = true;
                 vSelectedDebts = (float)dgv_Dettes.SelectedRows[0].Cells["dette_patient"].Value;
-                vSelectedDebtsSolder = (int)dgv_Dettes.SelectedRows[0].Cells["id_Patient"].Value;
+                vSelectedDebtorID = (int)dgv_Dettes.SelectedRows[0].Cells["id_Patient"].Value;
             }
             catch (ArgumentOutOfRangeException)
             {
@@ -249,8 +247,7 @@ namespace PhoenixMoney.GUI
         private void Click_Pay(object sender, EventArgs e)
         {
             int aTmpCost = 0;
-            bool b = int.TryParse(tb_DebtPayed.Text, out aTmpCost);
-            if (!b)
+            if (!int.TryParse(tb_DebtPayed.Text, out aTmpCost))
             {
                 MessageBox.Show("Veuillez n'entrer que des chiffres dans la case de payement!", "Information",
                    MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -264,7 +261,7 @@ namespace PhoenixMoney.GUI
                 vSelectedDebts = (vSelectedDebts < 0) ? 0 : vSelectedDebts;
 
                 string aQuery = "UPDATE PATIENT SET Dette_Patient = " + vSelectedDebts.ToString(System.Globalization.CultureInfo.InvariantCulture) +
-                   " WHERE id_Patient = " + vSelectedDebtsSolder + ";";
+                   " WHERE id_Patient = " + vSelectedDebtorID + ";";
 
                 SqlManager.ExecuteNonQuery(aQuery);
             }
