@@ -85,8 +85,7 @@ namespace PhoenixPrescription.GUI
             this.lbl_DateOfBirth.Text = "Date de naissance: " + fr.SelectedItem.DateOfBirth.ToLongDateString();
             this.lbl_Address.Text = "Adresse: " + fr.SelectedItem.Address;
             this.lbl_City.Text = "Ville: " + fr.SelectedItem.ZipCode + " " + fr.SelectedItem.City;
-            int count = this.CountPrescriptions(fr.SelectedItem);
-            this.lbl_Prescriptions.Text = "Total des prescriptions: " + count;
+            this.lbl_Prescriptions.Text = "Total des prescriptions: " + this.CountPrescriptions(fr.SelectedItem);
             this.lbl_LastUpdate.Text = "Dernière visite: " + fr.SelectedItem.LastUpdate.ToShortDateString();
             this.lbl_Medic.Text = "Médecin traitant: " + fr.SelectedItem.MedecinTraitant.ToString();
             this.lbl_Homeo.Text = "Homéopathe: " + fr.SelectedItem.Homeopathe.ToString();
@@ -136,8 +135,7 @@ namespace PhoenixPrescription.GUI
             this.btn_Accepter.Enabled = false;
             this.tsMenu_AddPrescription.Enabled = false;
 
-            int count = this.CountPrescriptions(this.vPatientManager);
-            this.lbl_Prescriptions.Text = "Total des prescriptions: " + count;
+            this.lbl_Prescriptions.Text = "Total des prescriptions: " + this.CountPrescriptions(this.vPatientManager);
         }
 
         //Ajout d'un médicament
@@ -277,8 +275,7 @@ namespace PhoenixPrescription.GUI
                this.dgv_Prescription.Columns["Remark"].Visible = true;
                this.dgv_Prescription.Columns["Remark"].DisplayIndex = 1;
 
-               int count = this.CountPrescriptions(this.vPatientManager);
-               this.lbl_Prescriptions.Text = "Total des prescriptions: " + count;
+               this.lbl_Prescriptions.Text = "Total des prescriptions: " + this.CountPrescriptions(this.vPatientManager);
            }
         }
 
