@@ -341,8 +341,7 @@ namespace PhoenixPrescription.GUI
                 if (dr == DialogResult.Cancel)
                     return;
 
-                DrugsTypeManager drugsTypeMan = frSeek.SelectedItem;
-                drugsTypeMan.Delete();
+                frSeek.SelectedItem.Delete();
             }
             catch (OleDbException oleEx)
             {
