@@ -196,13 +196,13 @@ namespace PhoenixPrescription.GUI
             this.lbl_Medic.Text = "Médecin traitant: " + frMan.Manager.MedecinTraitant.ToString();
             this.lbl_LastUpdate.Text = "Dernière visite: " + frMan.Manager.LastUpdate.ToLongDateString();
 
-            string patientName;
+            string salutation;
             if (frMan.Manager.Sex == Sex.Homme)
-                patientName = "Monsieur ";
+                salutation = "Monsieur ";
             else
-                patientName = "Madame ";
+                salutation = "Madame ";
 
-            this.lbl_Nom.Text = patientName + frMan.Manager.ToString();
+            this.lbl_Nom.Text = salutation + frMan.Manager.ToString();
         }
 
         //Apreçu avant impression d'une prescription
