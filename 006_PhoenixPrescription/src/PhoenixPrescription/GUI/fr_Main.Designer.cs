@@ -30,7 +30,7 @@ namespace PhoenixPrescription.GUI
             this.historiqueDunPatientToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.tsMenu_Apprecu = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsMenu_Print = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsMenu_SetupPrinter = new System.Windows.Forms.ToolStripMenuItem();
             this.gestionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsMenu_AddDrug = new System.Windows.Forms.ToolStripMenuItem();
             this.tsMenu_ModifyDrug = new System.Windows.Forms.ToolStripMenuItem();
@@ -133,7 +133,7 @@ namespace PhoenixPrescription.GUI
             this.historiqueDunPatientToolStripMenuItem,
             this.toolStripSeparator3,
             this.tsMenu_Apprecu,
-            this.tsMenu_Print});
+            this.tsMenu_SetupPrinter});
             this.fichierToolStripMenuItem.Name = "fichierToolStripMenuItem";
             this.fichierToolStripMenuItem.Size = new System.Drawing.Size(50, 20);
             this.fichierToolStripMenuItem.Text = "&Fichier";
@@ -185,12 +185,12 @@ namespace PhoenixPrescription.GUI
             this.tsMenu_Apprecu.Text = "&Aperçu avant impression...";
             this.tsMenu_Apprecu.Click += new System.EventHandler(this.MenuClick_PrintPreview);
             // 
-            // tsMenu_Print
+            // tsMenu_SetupPrinter
             // 
-            this.tsMenu_Print.Name = "tsMenu_Print";
-            this.tsMenu_Print.Size = new System.Drawing.Size(223, 22);
-            this.tsMenu_Print.Text = "&Configurer l'imprimante...";
-            this.tsMenu_Print.Click += new System.EventHandler(this.MenuClick_SetupPrinter);
+            this.tsMenu_SetupPrinter.Name = "tsMenu_SetupPrinter";
+            this.tsMenu_SetupPrinter.Size = new System.Drawing.Size(223, 22);
+            this.tsMenu_SetupPrinter.Text = "&Configurer l'imprimante...";
+            this.tsMenu_SetupPrinter.Click += new System.EventHandler(this.MenuClick_SetupPrinter);
             // 
             // gestionToolStripMenuItem
             // 
@@ -756,7 +756,7 @@ namespace PhoenixPrescription.GUI
         private System.Windows.Forms.ToolStripMenuItem modifierUnPatientToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripMenuItem tsMenu_Apprecu;
-        private System.Windows.Forms.ToolStripMenuItem tsMenu_Print;
+        private System.Windows.Forms.ToolStripMenuItem tsMenu_SetupPrinter;
         private System.Windows.Forms.PrintPreviewDialog ppd_PrintPreview;
         private System.Windows.Forms.ContextMenuStrip cms_DgvMenu;
         private System.Windows.Forms.ToolStripMenuItem mofidierCettePrescriptionToolStripMenuItem;
