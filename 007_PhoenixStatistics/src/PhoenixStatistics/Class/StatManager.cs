@@ -50,8 +50,7 @@ namespace PhoenixStatistics.Class
                 SqlManager.Open();
                 for (int i = 1; i <= 12; i++)
                 {
-                    int meetingOfmonth = (int)SqlManager.ExecuteScalar(req + i.ToString());
-                    vMeetingOnMonth[i - 1] = meetingOfmonth;
+                    vMeetingOnMonth[i - 1] = (int)SqlManager.ExecuteScalar(req + i.ToString());
                 }
                 SqlManager.Close();
                 return vMeetingOnMonth;
@@ -168,7 +167,7 @@ namespace PhoenixStatistics.Class
             if (vMaxAge > 0) // si il y a des âges 
             {
                 #region Incrémentation
-                double[] AgeSex = new double[(int)AgeList.Length + 1]; // Allocation
+                double[] AgeSex = new double[AgeList.Length + 1]; // Allocation
                 foreach (DataRow row in ds.Tables[0].Rows)
                 {
                     object Age = row[0]; // Valeur age
