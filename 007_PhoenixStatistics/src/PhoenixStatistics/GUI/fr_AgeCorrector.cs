@@ -75,7 +75,7 @@ namespace PhoenixStatistics.GUI
         {
             dgv_Age.DataSource = null;
 
-            DateTime _patientAge = new DateTime((int)((decimal)DateTime.Today.Year - nud_Age.Value), 1, 1);
+            DateTime _patientAge = new DateTime((int)(DateTime.Today.Year - nud_Age.Value), 1, 1);
             string _sql = "SELECT * FROM Patient WHERE DateNaissance < FORMAT(\"" + _patientAge.ToString("d") + "\",\"dd/mm/yyyy\")";
 
             DataSet _dsResult = new DataSet();
