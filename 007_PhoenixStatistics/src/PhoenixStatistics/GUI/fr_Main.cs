@@ -34,7 +34,7 @@ namespace PhoenixStatistics.GUI
 
         private void fr_Main_Load(object sender, EventArgs e)
         {
-            this.InitializeGraphMeetingPerSeason();
+            this.InitializeGraphMeetingPerMonth();
             this.InitializeGraphAges();
             this.InitializeGraphSex();
             this.InitializeAdditionalAge();
@@ -98,7 +98,7 @@ namespace PhoenixStatistics.GUI
         /// <summary>
         /// Method to initalize graphics. RendezVous per Month
         /// </summary>
-        private void InitializeGraphMeetingPerSeason()
+        private void InitializeGraphMeetingPerMonth()
         {
             GraphPane myPane = zgc_RdvOnMonth.GraphPane;
 
