@@ -48,26 +48,18 @@ namespace PhoenixAgenda.GUI
                 string SHeure, SMinute;
 
                 //construction du label
-                int
-                    startHour = vMeetingInfo.Start.Hour;
-                SHeure = startHour.ToString();
+                SHeure = vMeetingInfo.Start.Hour.ToString();
                 if (vMeetingInfo.Start.Hour < 10)
                     SHeure = "0" + SHeure;
-                int
-                    startMinute = vMeetingInfo.Start.Minute;
-                SMinute = startMinute.ToString();
+                SMinute = vMeetingInfo.Start.Minute.ToString();
                 if (vMeetingInfo.Start.Minute < 10)
                     SMinute = "0" + SMinute;
 
                 lbl_HourSart.Text = "de " + SHeure + "h" + SMinute;
-                int
-                    endHour = vMeetingInfo.End.Hour;
-                SHeure = endHour.ToString();
+                SHeure = vMeetingInfo.End.Hour.ToString();
                 if (vMeetingInfo.End.Hour < 10)
                     SHeure = "0" + SHeure;
-                int
-                    endMinute = vMeetingInfo.End.Minute;
-                SMinute = endMinute.ToString();
+                SMinute = vMeetingInfo.End.Minute.ToString();
                 if (vMeetingInfo.End.Minute < 10)
                     SMinute = "0" + SMinute;
 
