@@ -134,7 +134,7 @@ namespace Phoenix.Tests
             fr_AddMeeting frame = UpdateFrame(set);
 
             Answer(DialogResult.Yes);
-            Press(frame, "btn_Cancel");
+            Press(frame, "btn_Remove");
 
             Assert.Equal(DialogResult.OK, frame.DialogResult);
             Assert.Equal(0, Count("SELECT COUNT(*) FROM RendezVous"));

@@ -24,7 +24,7 @@ namespace PhoenixAgenda.GUI
             this.tlp_Title = new System.Windows.Forms.TableLayoutPanel();
             this.tb_Titre = new System.Windows.Forms.TextBox();
             this.btn_Add = new System.Windows.Forms.Button();
-            this.btn_Cancel = new System.Windows.Forms.Button();
+            this.btn_Remove = new System.Windows.Forms.Button();
             this.panel_HourStart = new System.Windows.Forms.Panel();
             this.lbl_HourSart = new System.Windows.Forms.Label();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
@@ -97,7 +97,7 @@ namespace PhoenixAgenda.GUI
             this.tlp_Title.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tlp_Title.Controls.Add(this.tb_Titre, 0, 0);
             this.tlp_Title.Controls.Add(this.btn_Add, 0, 2);
-            this.tlp_Title.Controls.Add(this.btn_Cancel, 1, 2);
+            this.tlp_Title.Controls.Add(this.btn_Remove, 1, 2);
             this.tlp_Title.Controls.Add(this.panel_HourStart, 0, 1);
             this.tlp_Title.Controls.Add(this.tableLayoutPanel1, 1, 1);
             this.tlp_Title.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -133,17 +133,17 @@ namespace PhoenixAgenda.GUI
             this.btn_Add.UseVisualStyleBackColor = true;
             this.btn_Add.Click += new System.EventHandler(this.Click_AddMeeting);
             // 
-            // btn_Cancel
+            // btn_Remove
             // 
-            this.btn_Cancel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.btn_Cancel.Enabled = false;
-            this.btn_Cancel.Location = new System.Drawing.Point(263, 61);
-            this.btn_Cancel.Name = "btn_Cancel";
-            this.btn_Cancel.Size = new System.Drawing.Size(255, 23);
-            this.btn_Cancel.TabIndex = 2;
-            this.btn_Cancel.Text = "Supprimer";
-            this.btn_Cancel.UseVisualStyleBackColor = true;
-            this.btn_Cancel.Click += new System.EventHandler(this.Click_RemoveMeeting);
+            this.btn_Remove.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btn_Remove.Enabled = false;
+            this.btn_Remove.Location = new System.Drawing.Point(263, 61);
+            this.btn_Remove.Name = "btn_Remove";
+            this.btn_Remove.Size = new System.Drawing.Size(255, 23);
+            this.btn_Remove.TabIndex = 2;
+            this.btn_Remove.Text = "Supprimer";
+            this.btn_Remove.UseVisualStyleBackColor = true;
+            this.btn_Remove.Click += new System.EventHandler(this.Click_RemoveMeeting);
             // 
             // panel_HourStart
             // 
@@ -349,7 +349,7 @@ namespace PhoenixAgenda.GUI
         public System.Windows.Forms.ToolStripProgressBar tsPB_ProgressBar;
         private System.Windows.Forms.TableLayoutPanel tlp_Title;
         private System.Windows.Forms.Button btn_Add;
-        private System.Windows.Forms.Button btn_Cancel;
+        private System.Windows.Forms.Button btn_Remove;
         private System.Windows.Forms.Label lbl_HourSart;
         private System.Windows.Forms.Panel panel_HourStart;
         private System.Windows.Forms.TextBox tb_Titre;

@@ -118,8 +118,8 @@ namespace PhoenixAgenda.GUI
                     tb_Prenom.ReadOnly = true;
                     dgv_Patient.ReadOnly = true;
                     btn_Add.Text = "Mettre à jour";
-                    btn_Cancel.Enabled = true;
-                    btn_Cancel.Text = "Supprimer";
+                    btn_Remove.Enabled = true;
+                    btn_Remove.Text = "Supprimer";
                 }
                 else
                 {
@@ -127,7 +127,7 @@ namespace PhoenixAgenda.GUI
                     tb_Prenom.ReadOnly = false;
                     dgv_Patient.ReadOnly = false;
                     btn_Add.Text = "Ajouter";
-                    btn_Cancel.Enabled = false;
+                    btn_Remove.Enabled = false;
                 }
             }
         }
