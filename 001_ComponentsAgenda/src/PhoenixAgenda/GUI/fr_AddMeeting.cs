@@ -48,26 +48,18 @@ namespace PhoenixAgenda.GUI
                 string SHeure, SMinute;
 
                 //construction du label
-                int
-                    startHour = vMeetingInfo.Start.Hour;
-                SHeure = startHour.ToString();
+                SHeure = vMeetingInfo.Start.Hour.ToString();
                 if (vMeetingInfo.Start.Hour < 10)
                     SHeure = "0" + SHeure;
-                int
-                    startMinute = vMeetingInfo.Start.Minute;
-                SMinute = startMinute.ToString();
+                SMinute = vMeetingInfo.Start.Minute.ToString();
                 if (vMeetingInfo.Start.Minute < 10)
                     SMinute = "0" + SMinute;
 
                 lbl_HourSart.Text = "de " + SHeure + "h" + SMinute;
-                int
-                    endHour = vMeetingInfo.End.Hour;
-                SHeure = endHour.ToString();
+                SHeure = vMeetingInfo.End.Hour.ToString();
                 if (vMeetingInfo.End.Hour < 10)
                     SHeure = "0" + SHeure;
-                int
-                    endMinute = vMeetingInfo.End.Minute;
-                SMinute = endMinute.ToString();
+                SMinute = vMeetingInfo.End.Minute.ToString();
                 if (vMeetingInfo.End.Minute < 10)
                     SMinute = "0" + SMinute;
 
@@ -126,8 +118,8 @@ namespace PhoenixAgenda.GUI
                     tb_Prenom.ReadOnly = true;
                     dgv_Patient.ReadOnly = true;
                     btn_Add.Text = "Mettre à jour";
-                    btn_Cancel.Enabled = true;
-                    btn_Cancel.Text = "Supprimer";
+                    btn_Remove.Enabled = true;
+                    btn_Remove.Text = "Supprimer";
                 }
                 else
                 {
@@ -135,7 +127,7 @@ namespace PhoenixAgenda.GUI
                     tb_Prenom.ReadOnly = false;
                     dgv_Patient.ReadOnly = false;
                     btn_Add.Text = "Ajouter";
-                    btn_Cancel.Enabled = false;
+                    btn_Remove.Enabled = false;
                 }
             }
         }
