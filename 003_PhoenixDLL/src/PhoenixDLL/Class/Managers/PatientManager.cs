@@ -541,17 +541,17 @@ namespace PhoenixDLL.Class.Managers
                 sex = "F";
             this.SqlManager.Parameters.Add("[_Sexe]", System.Data.OleDb.OleDbType.Variant, 1).Value = sex;
             this.SqlManager.Parameters.Add("[_Mail]", System.Data.OleDb.OleDbType.VarChar, 50).Value = this.Mail;
-            if (this.Reputation.ID == -1 || this.Reputation.ID == 0 || this.Reputation.ID == -999)
+            if (this.Reputation.ID == -1 || this.Reputation.ID == 0 || this.Reputation.ID == Value.NULL)
                 this.SqlManager.Parameters.Add("[_Idr]", System.Data.OleDb.OleDbType.Integer).Value = System.DBNull.Value;
             else
                 this.SqlManager.Parameters.Add("[_Idr]", System.Data.OleDb.OleDbType.Integer).Value = this.vReputation.ID;
 
-            if (this.Homeopathe.ID == -1 || this.Homeopathe.ID == 0 || this.Homeopathe.ID == -999)
+            if (this.Homeopathe.ID == -1 || this.Homeopathe.ID == 0 || this.Homeopathe.ID == Value.NULL)
                 this.SqlManager.Parameters.Add("[_Idh]", System.Data.OleDb.OleDbType.Integer).Value = System.DBNull.Value;
             else
                 this.SqlManager.Parameters.Add("[_Idh]", System.Data.OleDb.OleDbType.Integer).Value = this.Homeopathe.ID;
 
-            if (this.MedecinTraitant.ID == -1 || this.MedecinTraitant.ID == 0 || this.MedecinTraitant.ID == -999)
+            if (this.MedecinTraitant.ID == -1 || this.MedecinTraitant.ID == 0 || this.MedecinTraitant.ID == Value.NULL)
                 this.SqlManager.Parameters.Add("[_Idm]", System.Data.OleDb.OleDbType.Integer).Value = System.DBNull.Value;
             else
                 this.SqlManager.Parameters.Add("[_Idm]", System.Data.OleDb.OleDbType.Integer).Value = this.MedecinTraitant.ID;
@@ -639,17 +639,17 @@ namespace PhoenixDLL.Class.Managers
                 sex = "F";
             this.SqlManager.Parameters.Add("[_Sexe]", System.Data.OleDb.OleDbType.Variant, 1).Value = sex;
             this.SqlManager.Parameters.Add("[_Mail]", System.Data.OleDb.OleDbType.VarChar, 50).Value = this.Mail;
-            if (this.Reputation.ID == -1 || this.Reputation.ID == 0 || this.Reputation.ID == -999)
+            if (this.Reputation.ID == -1 || this.Reputation.ID == 0 || this.Reputation.ID == Value.NULL)
                 this.SqlManager.Parameters.Add("[_Idr]", System.Data.OleDb.OleDbType.Integer).Value = System.DBNull.Value;
             else
                 this.SqlManager.Parameters.Add("[_Idr]", System.Data.OleDb.OleDbType.Integer).Value = this.vReputation.ID;
 
-            if (this.Homeopathe.ID == -1 || this.Homeopathe.ID == 0 || this.Homeopathe.ID == -999)
+            if (this.Homeopathe.ID == -1 || this.Homeopathe.ID == 0 || this.Homeopathe.ID == Value.NULL)
                 this.SqlManager.Parameters.Add("[_Idh]", System.Data.OleDb.OleDbType.Integer).Value = System.DBNull.Value;
             else
                 this.SqlManager.Parameters.Add("[_Idh]", System.Data.OleDb.OleDbType.Integer).Value = this.Homeopathe.ID;
 
-            if (this.MedecinTraitant.ID == -1 || this.MedecinTraitant.ID == 0 || this.MedecinTraitant.ID == -999)
+            if (this.MedecinTraitant.ID == -1 || this.MedecinTraitant.ID == 0 || this.MedecinTraitant.ID == Value.NULL)
                 this.SqlManager.Parameters.Add("[_Idm]", System.Data.OleDb.OleDbType.Integer).Value = System.DBNull.Value;
             else
                 this.SqlManager.Parameters.Add("[_Idm]", System.Data.OleDb.OleDbType.Integer).Value = this.MedecinTraitant.ID;
