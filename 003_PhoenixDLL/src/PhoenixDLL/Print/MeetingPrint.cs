@@ -36,7 +36,7 @@ namespace PhoenixDLL.Print
                 if (vIsFirstPage)
                 {
                     string sx = "madame ";
-                    if ((int)PatientManager.Sex == 0)
+                    if (PatientManager.Sex == Sex.Homme)
                         sx = "monsieur ";
 
                     string Header = "Rendez-vous de " + sx + " ";
