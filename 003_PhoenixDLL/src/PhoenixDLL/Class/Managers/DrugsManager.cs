@@ -92,8 +92,8 @@ namespace PhoenixDLL.Class.Managers
 
                 System.Data.DataSet DS = new System.Data.DataSet();
 
-                int Error = SqlManager.ExecuteSqlProcedure(ref DS);
-                if (Error > 0)
+                int Count = SqlManager.ExecuteSqlProcedure(ref DS);
+                if (Count > 0)
                 {
                     DrugsManager DrugManagerInstance = new DrugsManager();
                     DrugManagerInstance.vEmpty = false;

@@ -397,9 +397,9 @@ namespace PhoenixDLL.Class.Managers
             this.SqlManager.Parameters.Add("[_ID]", System.Data.OleDb.OleDbType.Integer).Value = _ID;
 
             System.Data.DataSet dsDoctor = new System.Data.DataSet();
-            int cool = this.SqlManager.ExecuteSqlProcedure(ref dsDoctor);
+            int retour = this.SqlManager.ExecuteSqlProcedure(ref dsDoctor);
 
-            if (cool > 0)
+            if (retour > 0)
             {
                 DoctorManager res = new DoctorManager();
 

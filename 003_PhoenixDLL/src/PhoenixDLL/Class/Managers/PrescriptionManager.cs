@@ -160,9 +160,9 @@ namespace PhoenixDLL.Class.Managers
     {
       PrescriptionManager Pres = new PrescriptionManager();
       System.Data.DataSet ds = new System.Data.DataSet();
-      int Tmp =  SqlManager.ExecuteSql( "SELECT * FROM Prescription WHERE  id_prescription = " + IDPrescription , ref ds);
+      int Count =  SqlManager.ExecuteSql( "SELECT * FROM Prescription WHERE  id_prescription = " + IDPrescription , ref ds);
 
-      if(Tmp < 1)
+      if(Count < 1)
       {
         return new PrescriptionManager();
 

@@ -125,9 +125,9 @@ namespace PhoenixDLL.Class.Managers
         DataSet ds = new DataSet();
         Utils.DataBase.OleDbSql SqlManager = new OleDbSql(Options.GetInstance().Path);
 
-        int Tmp =  SqlManager.ExecuteSql( "SELECT * FROM Reputation WHERE id_Reputation = " + vID + ";" , ref ds);
+        int Count =  SqlManager.ExecuteSql( "SELECT * FROM Reputation WHERE id_Reputation = " + vID + ";" , ref ds);
 
-        if(Tmp > 0)
+        if(Count > 0)
         {
           ReputationManager Rep = new ReputationManager();
           Rep.vEmpty = false;
