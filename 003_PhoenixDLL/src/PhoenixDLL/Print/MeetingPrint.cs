@@ -43,9 +43,9 @@ namespace PhoenixDLL.Print
                     Position = new PointF(e.PageSettings.Margins.Left, e.PageSettings.Margins.Top);
                     string Day = Utils.Misc.TextManager.FirstUpper(DateTime.Today.ToLongDateString());
 
-                    SizeF LenghtArray = e.Graphics.MeasureString(Day, Police);
+                    SizeF DaySize = e.Graphics.MeasureString(Day, Police);
 
-                    e.Graphics.DrawString(Day, Police, Brushes.Black, new PointF(e.PageBounds.Width - (e.PageSettings.Margins.Right + LenghtArray.Width), Position.Y));
+                    e.Graphics.DrawString(Day, Police, Brushes.Black, new PointF(e.PageBounds.Width - (e.PageSettings.Margins.Right + DaySize.Width), Position.Y));
 
                     Position = new PointF(e.PageSettings.Margins.Left, Position.Y + Police.Height * 2);
 

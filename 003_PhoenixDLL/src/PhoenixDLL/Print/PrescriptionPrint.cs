@@ -78,12 +78,12 @@ namespace PhoenixDLL.Print
                     e.Graphics.DrawString(date, font, Brushes.Black, new PointF(e.PageBounds.Width - dim.Width - 10, point.Y));
                     e.Graphics.DrawString(this.vHeader, font, Brushes.Black, new PointF(point.X, point.Y + dim.Height));
 
-                    int countMenu = Utils.Misc.TextManager.CountIn(this.vHeader, new string[]{
+                    int countHeaderLines = Utils.Misc.TextManager.CountIn(this.vHeader, new string[]{
                                 "\r\n",
                                 "\n"
                             });
                     font = new Font(font.Name, font.SizeInPoints, FontStyle.Regular);
-                    point = new PointF(10, point.Y + font.Height * countMenu + 20);
+                    point = new PointF(10, point.Y + font.Height * countHeaderLines + 20);
                     // trac le lien de sépéaration
                     e.Graphics.DrawLine(Pens.Gray, point, new PointF(e.PageBounds.Width - 10, point.Y));
                     if (this.vList.Count < 1)
