@@ -111,13 +111,13 @@ namespace PhoenixDLL.Class.Managers
 
                 if (Count > 0)
                 {
-                    DrugsTypeManager DrugManagerInstance = new DrugsTypeManager();
-                    DrugManagerInstance.vEmpty = false;
-                    DrugManagerInstance.ID = (int)DS.Tables[0].Rows[0]["id_Type"];
-                    DrugManagerInstance.Type = (string)DS.Tables[0].Rows[0]["Type"];
+                    DrugsTypeManager DrugsTypeInstance = new DrugsTypeManager();
+                    DrugsTypeInstance.vEmpty = false;
+                    DrugsTypeInstance.ID = (int)DS.Tables[0].Rows[0]["id_Type"];
+                    DrugsTypeInstance.Type = (string)DS.Tables[0].Rows[0]["Type"];
                     if (!DS.Tables[0].Rows[0]["Rmq"].Equals(System.DBNull.Value))
-                        DrugManagerInstance.Remark = (string)DS.Tables[0].Rows[0]["Rmq"];
-                    return DrugManagerInstance;
+                        DrugsTypeInstance.Remark = (string)DS.Tables[0].Rows[0]["Rmq"];
+                    return DrugsTypeInstance;
                 }
 
                 return new DrugsTypeManager();
