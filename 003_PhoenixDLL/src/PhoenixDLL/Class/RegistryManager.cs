@@ -84,8 +84,7 @@ namespace PhoenixDLL.Class
         {
             get
             {
-                RegistryKey My = Microsoft.Win32.Registry.CurrentUser;
-                RegistryKey Subkey = My.OpenSubKey(RegistryPath, true);
+                RegistryKey Subkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegistryPath, true);
                 if (Subkey == null) // Root Phoenix
                 {
                     Subkey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RegistryPath, RegistryKeyPermissionCheck.Default);

@@ -783,10 +783,8 @@ namespace PhoenixDLL.Class.Managers
 
                 if (!dsResp.Tables[0].Rows[0]["Derniere_MAJ"].Equals(System.DBNull.Value))
                     res.LastUpdate = (DateTime)dsResp.Tables[0].Rows[0]["Derniere_MAJ"];
-                object o = dsResp.Tables[0].Rows[0]["Dette_Patient"];
-                res.vDette = (float)o;
-                o = dsResp.Tables[0].Rows[0]["Honoraire"];
-                res.Honoraire = (int)o;
+                res.vDette = (float)dsResp.Tables[0].Rows[0]["Dette_Patient"];
+                res.Honoraire = (int)dsResp.Tables[0].Rows[0]["Honoraire"];
 
                 return res;
             }
