@@ -397,9 +397,9 @@ namespace PhoenixDLL.Class.Managers
             this.SqlManager.Parameters.Add("[_ID]", System.Data.OleDb.OleDbType.Integer).Value = _ID;
 
             System.Data.DataSet dsDoctor = new System.Data.DataSet();
-            int cool = this.SqlManager.ExecuteSqlProcedure(ref dsDoctor);
+            int retour = this.SqlManager.ExecuteSqlProcedure(ref dsDoctor);
 
-            if (cool > 0)
+            if (retour > 0)
             {
                 DoctorManager res = new DoctorManager();
 
@@ -541,17 +541,17 @@ namespace PhoenixDLL.Class.Managers
                 sex = "F";
             this.SqlManager.Parameters.Add("[_Sexe]", System.Data.OleDb.OleDbType.Variant, 1).Value = sex;
             this.SqlManager.Parameters.Add("[_Mail]", System.Data.OleDb.OleDbType.VarChar, 50).Value = this.Mail;
-            if (this.Reputation.ID == -1 || this.Reputation.ID == 0 || this.Reputation.ID == -999)
+            if (this.Reputation.ID == -1 || this.Reputation.ID == 0 || this.Reputation.ID == Value.NULL)
                 this.SqlManager.Parameters.Add("[_Idr]", System.Data.OleDb.OleDbType.Integer).Value = System.DBNull.Value;
             else
                 this.SqlManager.Parameters.Add("[_Idr]", System.Data.OleDb.OleDbType.Integer).Value = this.vReputation.ID;
 
-            if (this.Homeopathe.ID == -1 || this.Homeopathe.ID == 0 || this.Homeopathe.ID == -999)
+            if (this.Homeopathe.ID == -1 || this.Homeopathe.ID == 0 || this.Homeopathe.ID == Value.NULL)
                 this.SqlManager.Parameters.Add("[_Idh]", System.Data.OleDb.OleDbType.Integer).Value = System.DBNull.Value;
             else
                 this.SqlManager.Parameters.Add("[_Idh]", System.Data.OleDb.OleDbType.Integer).Value = this.Homeopathe.ID;
 
-            if (this.MedecinTraitant.ID == -1 || this.MedecinTraitant.ID == 0 || this.MedecinTraitant.ID == -999)
+            if (this.MedecinTraitant.ID == -1 || this.MedecinTraitant.ID == 0 || this.MedecinTraitant.ID == Value.NULL)
                 this.SqlManager.Parameters.Add("[_Idm]", System.Data.OleDb.OleDbType.Integer).Value = System.DBNull.Value;
             else
                 this.SqlManager.Parameters.Add("[_Idm]", System.Data.OleDb.OleDbType.Integer).Value = this.MedecinTraitant.ID;
@@ -639,17 +639,17 @@ namespace PhoenixDLL.Class.Managers
                 sex = "F";
             this.SqlManager.Parameters.Add("[_Sexe]", System.Data.OleDb.OleDbType.Variant, 1).Value = sex;
             this.SqlManager.Parameters.Add("[_Mail]", System.Data.OleDb.OleDbType.VarChar, 50).Value = this.Mail;
-            if (this.Reputation.ID == -1 || this.Reputation.ID == 0 || this.Reputation.ID == -999)
+            if (this.Reputation.ID == -1 || this.Reputation.ID == 0 || this.Reputation.ID == Value.NULL)
                 this.SqlManager.Parameters.Add("[_Idr]", System.Data.OleDb.OleDbType.Integer).Value = System.DBNull.Value;
             else
                 this.SqlManager.Parameters.Add("[_Idr]", System.Data.OleDb.OleDbType.Integer).Value = this.vReputation.ID;
 
-            if (this.Homeopathe.ID == -1 || this.Homeopathe.ID == 0 || this.Homeopathe.ID == -999)
+            if (this.Homeopathe.ID == -1 || this.Homeopathe.ID == 0 || this.Homeopathe.ID == Value.NULL)
                 this.SqlManager.Parameters.Add("[_Idh]", System.Data.OleDb.OleDbType.Integer).Value = System.DBNull.Value;
             else
                 this.SqlManager.Parameters.Add("[_Idh]", System.Data.OleDb.OleDbType.Integer).Value = this.Homeopathe.ID;
 
-            if (this.MedecinTraitant.ID == -1 || this.MedecinTraitant.ID == 0 || this.MedecinTraitant.ID == -999)
+            if (this.MedecinTraitant.ID == -1 || this.MedecinTraitant.ID == 0 || this.MedecinTraitant.ID == Value.NULL)
                 this.SqlManager.Parameters.Add("[_Idm]", System.Data.OleDb.OleDbType.Integer).Value = System.DBNull.Value;
             else
                 this.SqlManager.Parameters.Add("[_Idm]", System.Data.OleDb.OleDbType.Integer).Value = this.MedecinTraitant.ID;
@@ -783,10 +783,8 @@ namespace PhoenixDLL.Class.Managers
 
                 if (!dsResp.Tables[0].Rows[0]["Derniere_MAJ"].Equals(System.DBNull.Value))
                     res.LastUpdate = (DateTime)dsResp.Tables[0].Rows[0]["Derniere_MAJ"];
-                object o = dsResp.Tables[0].Rows[0]["Dette_Patient"];
-                res.vDette = (float)o;
-                o = dsResp.Tables[0].Rows[0]["Honoraire"];
-                res.Honoraire = (int)o;
+                res.vDette = (float)dsResp.Tables[0].Rows[0]["Dette_Patient"];
+                res.Honoraire = (int)dsResp.Tables[0].Rows[0]["Honoraire"];
 
                 return res;
             }
