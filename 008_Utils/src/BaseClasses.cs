@@ -44,8 +44,7 @@ namespace Utils.DataBase
 				vSqlQuery = "SELECT @@IDENTITY";
 				oCom = new OleDbCommand(vSqlQuery, oConn);
 				oCom.CommandType = CommandType.Text;
-				object vRetour = oCom.ExecuteScalar();
-				return vRetour;
+				return oCom.ExecuteScalar();
 			}
 			catch (OleDbException)
 			{
@@ -75,8 +74,7 @@ namespace Utils.DataBase
 				oCom = new OleDbCommand(vSqlQuery, oConn);
 				oCom.CommandType = CommandType.Text;
 				oDa = new OleDbDataAdapter(oCom);
-				int vNbLine = oDa.Fill(_ds);
-				return vNbLine;
+				return oDa.Fill(_ds);
 			}
 			catch (OleDbException)
 			{
@@ -126,8 +124,7 @@ namespace Utils.DataBase
 				oCom = new OleDbCommand(vSqlQuery, oConn);
 				oCom.CommandType = CommandType.Text;
 				if (_IsManagedConnection) oConn.Open();
-				object vRetour = oCom.ExecuteScalar();
-				return vRetour;
+				return oCom.ExecuteScalar();
 			}
 			catch (OleDbException)
 			{
@@ -178,8 +175,7 @@ namespace Utils.DataBase
 				oCom = new OleDbCommand(vSqlQuery, oConn);
 				oCom.CommandType = CommandType.Text;
 				if (_IsManagedConnection) oConn.Open();
-				int vNbLine = oCom.ExecuteNonQuery();
-				return vNbLine;
+				return oCom.ExecuteNonQuery();
 			}
 			catch (OleDbException)
 			{
