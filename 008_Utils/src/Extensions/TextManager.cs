@@ -45,8 +45,7 @@ namespace Utils.Misc
 		public static string FirstUpper(string _value)
 		{
 			if (_value.Length == 0) return _value;
-			string toCheck = _value.Substring(0, 1);
-			return toCheck.ToUpper() + _value.Remove(0, 1);
+			return _value.Substring(0, 1).ToUpper() + _value.Remove(0, 1);
 		}
 
         /// <summary>
@@ -60,9 +59,7 @@ namespace Utils.Misc
         {
             if (_Value == null || _SubValue == null) return 0;
 
-            string[] result = _Value.Split(_SubValue, StringSplitOptions.None);
-
-            return result.Length;
+            return _Value.Split(_SubValue, StringSplitOptions.None).Length;
         }
     }
 }
