@@ -151,8 +151,7 @@ namespace Utils.Log
 					FileInfo file = new FileInfo(files[files.Length - 1]);
 					if(file.Length > 250000)
 					{
-						string path = Path.Combine(LogPath, "Log_" + files.Length + ".wlg");
-						FileInfo log = new FileInfo(path);
+						FileInfo log = new FileInfo(Path.Combine(LogPath, "Log_" + files.Length + ".wlg"));
 						log.Create().Close();
 						StreamWriter stw = log.AppendText();
 						stw.WriteLine(WLogTag);
@@ -164,8 +163,7 @@ namespace Utils.Log
 			}
 				else
 				{
-					string path = Path.Combine(LogPath, "Log.wlg");
-					FileInfo file = new FileInfo(path);
+					FileInfo file = new FileInfo(Path.Combine(LogPath, "Log.wlg"));
 					file.Create().Close();
 					StreamWriter oLog = file.AppendText();
 					oLog.WriteLine(WLogTag);
