@@ -296,7 +296,6 @@ namespace ImageProcessing
 			int nHeight = vBitmap.Height - 2;
 			int nPixel;
 			int i, j;
-			i = 0;
 
 			for(i=0; i<nHeight; i++)
 			{
