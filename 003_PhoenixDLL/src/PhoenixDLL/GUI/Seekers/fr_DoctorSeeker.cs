@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using PhoenixDLL.Class;
+using PhoenixDLL.Class.Interface;
 using PhoenixDLL.Class.Managers;
 using PhoenixDLL.GUI;
 using PhoenixDLL.GUI.Managers;
@@ -50,7 +51,7 @@ namespace PhoenixDLL.GUI.Seekers
         /// </summary>
         private void Event_NoneDoctor(object sender, EventArgs e)
         {
-            SelectedItem.ID = -999;
+            SelectedItem.ID = Value.NULL;
             this.DialogResult = DialogResult.OK;
         }
 
