@@ -43,7 +43,7 @@ namespace PhoenixDLL.GUI.Seekers
             try
             {
                 DataSet _ds = new DataSet();
-                int _result = SqlManager.ExecuteSqlProcedure(ref _ds);
+                SqlManager.ExecuteSqlProcedure(ref _ds);
 
 
                 UpdateGui = new UpdateGuiHandler(FillDataGridView);
