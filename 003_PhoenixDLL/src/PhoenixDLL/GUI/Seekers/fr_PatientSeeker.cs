@@ -449,8 +449,6 @@ namespace PhoenixDLL.GUI.Seekers
             // Assignement des valeurs
             vID = _ID;
             vFrame = _frame;
-            vFrame.tsPB_ProgressBar = _frame.tsPB_ProgressBar;
-            vFrame.dgv_Results = _frame.dgv_Results;
 		}
 
         /// <summary>
