@@ -18,7 +18,7 @@ using PhoenixDLL.GUI.Managers;
 namespace PhoenixDLL.GUI.Seekers
 {
 	/// <summary>
-	/// Description résumée de fr_Ptients.
+	/// Description résumée de fr_PatientSeeker.
 	/// </summary>
 	public class fr_PatientSeeker : fr_RootSeeker
 	{
@@ -411,7 +411,7 @@ namespace PhoenixDLL.GUI.Seekers
 	}
 	
 	/// <summary>
-    /// Description résumée de ThreadHandle.
+    /// Description résumée de ThreadPatient.
 	/// </summary>
 	class ThreadPatient
 	{
