@@ -34,11 +34,11 @@ namespace PhoenixDLL.GUI.Seekers
             Manager.ShowDialog();
 
             this.SqlManager.PrepareProcedure("SELECT_AllReputation");
-            DataSet Centre = new DataSet();
+            DataSet ds = new DataSet();
 
-            this.SqlManager.ExecuteSqlProcedure(ref Centre);
+            this.SqlManager.ExecuteSqlProcedure(ref ds);
 
-            this.cb_Reput.DataSource = Centre.Tables[0];
+            this.cb_Reput.DataSource = ds.Tables[0];
             this.cb_Reput.DisplayMember = "Label";
 
             base.PerformAdd();
@@ -64,11 +64,11 @@ namespace PhoenixDLL.GUI.Seekers
         protected override void PerformFillComboBox()
         {
             this.SqlManager.PrepareProcedure("SELECT_AllReputation");
-            DataSet Centre = new DataSet();
+            DataSet ds = new DataSet();
 
-            this.SqlManager.ExecuteSqlProcedure(ref Centre);
+            this.SqlManager.ExecuteSqlProcedure(ref ds);
 
-            this.cb_Reput.DataSource = Centre.Tables[0];
+            this.cb_Reput.DataSource = ds.Tables[0];
             this.cb_Reput.DisplayMember = "Label";
 
             base.PerformFillComboBox();
