@@ -30,19 +30,19 @@ namespace PhoenixDLL.Editors
                 if (svc != null)
                 {
                     // On recupere le controle a afficher
-                    fr_DoctorSeeker treeFr = new fr_DoctorSeeker();
+                    fr_DoctorSeeker seeker = new fr_DoctorSeeker();
 
                     // Afficher la form
-                    System.Windows.Forms.DialogResult result = treeFr.ShowDialog();
+                    System.Windows.Forms.DialogResult result = seeker.ShowDialog();
                     // si on a bien click sur OK
                     if (result == System.Windows.Forms.DialogResult.OK)
                     {
                         // la valeur retournée doit etre le médecin sélectionné
-                        value = treeFr.SelectedItem;
-                        dm = treeFr.SelectedItem;
+                        value = seeker.SelectedItem;
+                        dm = seeker.SelectedItem;
 
                     }
-                    treeFr.Dispose();
+                    seeker.Dispose();
                 }
             }
             // retourner la valeur
