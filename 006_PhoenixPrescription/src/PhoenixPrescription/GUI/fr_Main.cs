@@ -336,7 +336,7 @@ namespace PhoenixPrescription.GUI
             try
             {
                 fr_DrugsTypeSeeker frSeek = new fr_DrugsTypeSeeker();
-                frSeek.btn_AddReputation.Visible = false;
+                frSeek.btn_Add.Visible = false;
                 DialogResult dr = frSeek.ShowDialog();
                 if (dr == DialogResult.Cancel)
                     return;

@@ -145,7 +145,7 @@ namespace PhoenixDLL.GUI.Seekers
 		private void Click_Type(object sender, EventArgs e)
 		{
 			fr_DrugsTypeSeeker	lfr_Seeker	= new fr_DrugsTypeSeeker();
-            lfr_Seeker.btn_AddReputation.Visible = false;
+            lfr_Seeker.btn_Add.Visible = false;
 			DialogResult lResult = lfr_Seeker.ShowDialog();
 			if (lResult == DialogResult.OK)
 			{

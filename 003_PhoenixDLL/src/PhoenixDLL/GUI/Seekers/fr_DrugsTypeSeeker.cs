@@ -70,7 +70,7 @@ namespace PhoenixDLL.GUI.Seekers
 		
 		protected override void PerformSelect()
 		{
-			DataRowView	lObject	= (DataRowView)cb_Reput.SelectedItem;
+			DataRowView	lObject	= (DataRowView)cb_Items.SelectedItem;
 
 			vDrugsTypeManager			= new Class.Managers.DrugsTypeManager();
 			vDrugsTypeManager.ID		= (int)lObject["id_type"];
@@ -85,8 +85,8 @@ namespace PhoenixDLL.GUI.Seekers
 			SqlManager.ExecuteSql(	"SELECT * FROM Type_Medicament",
 									ref ldsDataSet							);
 
-			cb_Reput.DataSource		= ldsDataSet.Tables[0];
-			cb_Reput.DisplayMember	= "Type";
+			cb_Items.DataSource		= ldsDataSet.Tables[0];
+			cb_Items.DisplayMember	= "Type";
 			
 			base.PerformFillComboBox();
 		}

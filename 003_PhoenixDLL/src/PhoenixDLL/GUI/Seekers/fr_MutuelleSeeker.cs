@@ -70,7 +70,7 @@ namespace PhoenixDLL.GUI.Seekers
 		
 		protected override void PerformSelect()
 		{
-			DataRowView	lObject	= (DataRowView)cb_Reput.SelectedItem;
+			DataRowView	lObject	= (DataRowView)cb_Items.SelectedItem;
 			
 			vMutuelleManager				= new Class.Managers.MutuelleManager();
 			vMutuelleManager.ID				= (int)lObject["id_Honoraire"];
@@ -85,8 +85,8 @@ namespace PhoenixDLL.GUI.Seekers
 			DataSet	ldsDataSet	= new DataSet();
 			SqlManager.ExecuteSqlProcedure(ref ldsDataSet);
 			
-			cb_Reput.DataSource		= ldsDataSet.Tables[0];
-			cb_Reput.DisplayMember	= "Type";
+			cb_Items.DataSource		= ldsDataSet.Tables[0];
+			cb_Items.DisplayMember	= "Type";
 		}
 
 		#endregion

@@ -38,8 +38,8 @@ namespace PhoenixDLL.GUI.Seekers
 
             this.SqlManager.ExecuteSqlProcedure(ref ds);
 
-            this.cb_Reput.DataSource = ds.Tables[0];
-            this.cb_Reput.DisplayMember = "Label";
+            this.cb_Items.DataSource = ds.Tables[0];
+            this.cb_Items.DisplayMember = "Label";
 
             base.PerformAdd();
         }
@@ -49,7 +49,7 @@ namespace PhoenixDLL.GUI.Seekers
         /// </summary>
         protected override void PerformSelect()
         {
-            DataRowView v = (DataRowView)cb_Reput.SelectedItem;
+            DataRowView v = (DataRowView)cb_Items.SelectedItem;
             this.vReputationManager = new ReputationManager();
 
             this.vReputationManager.ID = (int)v["id_Reputation"];
@@ -68,8 +68,8 @@ namespace PhoenixDLL.GUI.Seekers
 
             this.SqlManager.ExecuteSqlProcedure(ref ds);
 
-            this.cb_Reput.DataSource = ds.Tables[0];
-            this.cb_Reput.DisplayMember = "Label";
+            this.cb_Items.DataSource = ds.Tables[0];
+            this.cb_Items.DisplayMember = "Label";
 
             base.PerformFillComboBox();
         }

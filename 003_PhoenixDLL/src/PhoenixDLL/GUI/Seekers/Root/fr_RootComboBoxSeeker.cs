@@ -14,10 +14,10 @@ namespace PhoenixDLL.GUI.Seekers.Root
 		#region Component Designer variables
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.TableLayoutPanel tlp_General;
-		public System.Windows.Forms.ComboBox cb_Reput;
+		public System.Windows.Forms.ComboBox cb_Items;
 		protected System.Windows.Forms.Button btn_Cancel;
 		public System.Windows.Forms.Button btn_Select;
-		public System.Windows.Forms.Button btn_AddReputation;
+		public System.Windows.Forms.Button btn_Add;
 		#endregion
 
 		#region Dispose
@@ -37,10 +37,10 @@ namespace PhoenixDLL.GUI.Seekers.Root
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(fr_RootComboBoxSeeker));
 			this.tlp_General = new System.Windows.Forms.TableLayoutPanel();
-			this.cb_Reput = new System.Windows.Forms.ComboBox();
+			this.cb_Items = new System.Windows.Forms.ComboBox();
 			this.btn_Cancel = new System.Windows.Forms.Button();
 			this.btn_Select = new System.Windows.Forms.Button();
-			this.btn_AddReputation = new System.Windows.Forms.Button();
+			this.btn_Add = new System.Windows.Forms.Button();
 			this.tlp_General.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -50,10 +50,10 @@ namespace PhoenixDLL.GUI.Seekers.Root
 			this.tlp_General.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
 			this.tlp_General.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
 			this.tlp_General.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
-			this.tlp_General.Controls.Add(this.cb_Reput, 0, 0);
+			this.tlp_General.Controls.Add(this.cb_Items, 0, 0);
 			this.tlp_General.Controls.Add(this.btn_Cancel, 0, 1);
 			this.tlp_General.Controls.Add(this.btn_Select, 2, 1);
-			this.tlp_General.Controls.Add(this.btn_AddReputation, 1, 1);
+			this.tlp_General.Controls.Add(this.btn_Add, 1, 1);
 			this.tlp_General.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tlp_General.Location = new System.Drawing.Point(0, 0);
 			this.tlp_General.Name = "tlp_General";
@@ -63,15 +63,15 @@ namespace PhoenixDLL.GUI.Seekers.Root
 			this.tlp_General.Size = new System.Drawing.Size(314, 56);
 			this.tlp_General.TabIndex = 1;
 			// 
-			// cb_Reput
+			// cb_Items
 			// 
-			this.tlp_General.SetColumnSpan(this.cb_Reput, 3);
-			this.cb_Reput.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.cb_Reput.FormattingEnabled = true;
-			this.cb_Reput.Location = new System.Drawing.Point(3, 3);
-			this.cb_Reput.Name = "cb_Reput";
-			this.cb_Reput.Size = new System.Drawing.Size(308, 21);
-			this.cb_Reput.TabIndex = 5;
+			this.tlp_General.SetColumnSpan(this.cb_Items, 3);
+			this.cb_Items.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.cb_Items.FormattingEnabled = true;
+			this.cb_Items.Location = new System.Drawing.Point(3, 3);
+			this.cb_Items.Name = "cb_Items";
+			this.cb_Items.Size = new System.Drawing.Size(308, 21);
+			this.cb_Items.TabIndex = 5;
 			// 
 			// btn_Cancel
 			// 
@@ -96,16 +96,16 @@ namespace PhoenixDLL.GUI.Seekers.Root
 			this.btn_Select.UseVisualStyleBackColor = true;
 			this.btn_Select.Click += new System.EventHandler(this.Click_Select);
 			// 
-			// btn_AddReputation
+			// btn_Add
 			// 
-			this.btn_AddReputation.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.btn_AddReputation.Location = new System.Drawing.Point(107, 32);
-			this.btn_AddReputation.Name = "btn_AddReputation";
-			this.btn_AddReputation.Size = new System.Drawing.Size(98, 21);
-			this.btn_AddReputation.TabIndex = 6;
-			this.btn_AddReputation.Text = "Ajouter";
-			this.btn_AddReputation.UseVisualStyleBackColor = true;
-			this.btn_AddReputation.Click += new System.EventHandler(this.Click_Add);
+			this.btn_Add.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.btn_Add.Location = new System.Drawing.Point(107, 32);
+			this.btn_Add.Name = "btn_Add";
+			this.btn_Add.Size = new System.Drawing.Size(98, 21);
+			this.btn_Add.TabIndex = 6;
+			this.btn_Add.Text = "Ajouter";
+			this.btn_Add.UseVisualStyleBackColor = true;
+			this.btn_Add.Click += new System.EventHandler(this.Click_Add);
 			// 
 			// fr_RootComboBoxSeeker
 			// 
@@ -154,7 +154,7 @@ namespace PhoenixDLL.GUI.Seekers.Root
 
 		private void Click_Select(object sender, EventArgs e)
 		{
-			if (cb_Reput.Items.Count < 1)
+			if (cb_Items.Items.Count < 1)
 			{
 				MessageBox.Show(	"Il n'y a aucun élément à sélectionner!",
 									"Information",
