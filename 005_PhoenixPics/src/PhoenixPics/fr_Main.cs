@@ -159,8 +159,7 @@ namespace PhoenixPics.GUI
             {
                 return;
             }
-            Point DrawPoint = e.Bounds.Location;
-            ThumbList.Draw( e.Graphics, DrawPoint, e.Index );
+            ThumbList.Draw( e.Graphics, e.Bounds.Location, e.Index );
         }
 
         private void Event_ListBoxIndexChanged( object sender, EventArgs e )
