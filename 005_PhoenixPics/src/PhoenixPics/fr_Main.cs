@@ -168,9 +168,9 @@ namespace PhoenixPics.GUI
             {
                 return;
             }
-            int pos = int.Parse( (string)lb_Thumb.Items[lb_Thumb.SelectedIndex] );
+            int id = int.Parse( (string)lb_Thumb.Items[lb_Thumb.SelectedIndex] );
             DataSet vDataSet = new DataSet();
-            SqlManager.ExecuteSql( "SELECT * FROM PHOTO WHERE id_Photo = " + pos, ref vDataSet );
+            SqlManager.ExecuteSql( "SELECT * FROM PHOTO WHERE id_Photo = " + id, ref vDataSet );
             Bitmap img = new Bitmap( new MemoryStream( (byte[])vDataSet.Tables[0].Rows[0]["BinPic"] ) );
             string rmq = (string)vDataSet.Tables[0].Rows[0]["Remarques"];
             Image OldImg = pb_Picture.Image;
