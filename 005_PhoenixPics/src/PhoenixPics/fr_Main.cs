@@ -86,7 +86,7 @@ namespace PhoenixPics.GUI
         //---------------------------------------------------
         // <summary>
         /// Evenement de clic sur le menu <c>Ajout de photos</c>.
-        /// Reference a un appel a la fenetre <c>AjoutPhototo</c>.
+        /// Reference a un appel a la fenetre <c>fr_Remarks</c>.
         // </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
